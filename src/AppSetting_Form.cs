@@ -18,7 +18,7 @@ namespace MiviVio
         /// All methods share this one connection and open and close it around each command, so only
         /// one command can use it at a time.
         /// </summary>
-        SqlConnection con = new SqlConnection(@"Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=C:\garveza_db\Database1.mdf;Integrated Security=True");
+        SqlConnection con = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
         private Label lbl_appsettings;
         private GroupBox dtm_groupBox;
         private GroupBox setactive_passive_grpbox;

@@ -30,7 +30,7 @@ namespace MiviVio
             // Starts the asynchronous receive loop; rows appear only as datagrams arrive.
             discover_device_by_udp_service();
         }
-        SqlConnection con = new SqlConnection(@"Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=C:\garveza_db\Database1.mdf;Integrated Security=True");
+        SqlConnection con = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
         /// <summary>
         /// Field initializers run before the constructor body, so port 30315 is already bound when
         /// listening starts.

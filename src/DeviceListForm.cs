@@ -22,7 +22,7 @@ namespace MiviVio
 {
     public partial class DeviceListForm : Form
     {
-        SqlConnection con = new SqlConnection(@"Server=localhost\SQLEXPRESS;Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=C:\garveza_db\Database1.mdf;Integrated Security=True");
+        SqlConnection con = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
         SqlCommand com;
         string data = "";
         string data2 = "";
@@ -82,7 +82,7 @@ namespace MiviVio
             }
             else
             {
-                UDP_DataDisplay udpdatadisply = new UDP_DataDisplay();
+                DatadisplayForm udpdatadisply = new DatadisplayForm();
                 udpdatadisply.Show();
             }
 
@@ -325,9 +325,9 @@ namespace MiviVio
 
         private async void BackgroundProcessLogicMethod(BackgroundWorker bw, int timee)
         {
-            SqlConnection con = new SqlConnection(@"Server=localhost\SQLEXPRESS;Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=C:\garveza_db\Database1.mdf;Integrated Security=True");
+            SqlConnection con = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
             SqlCommand com;
-            SqlConnection con1 = new SqlConnection(@"Server=localhost\SQLEXPRESS;Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=C:\garveza_db\Database1.mdf;Integrated Security=True");
+            SqlConnection con1 = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
 
             com = new SqlCommand();
             com.Connection = con;
@@ -694,6 +694,7 @@ namespace MiviVio
                             con.Close();
                         }
                 }
+                await Task.Delay(timee);
             }
         }
 
@@ -835,7 +836,7 @@ namespace MiviVio
                 string tbx_volt = jObj["status"]["input_voltage"].ToString();
                 string tbx_temp = jObj["status"]["onboard_temp01"].ToString() + jObj["status"]["onboard_temp01_type"].ToString();
 
-                SqlConnection mqttconn = new SqlConnection(@"Server=localhost\SQLEXPRESS;Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=C:\garveza_db\Database1.mdf;Integrated Security=True");
+                SqlConnection mqttconn = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
                 SqlCommand mqttcom = new SqlCommand("sp_insertactivedevicedatalog", mqttconn); //Stored Procedure
                 mqttcom.Connection = mqttconn;
                 mqttcom.CommandType = CommandType.StoredProcedure;
@@ -1053,7 +1054,7 @@ namespace MiviVio
 
                 string max_gauge = jObj_telnet["server"]["g_max"].ToString();
 
-                SqlConnection telnetconn = new SqlConnection(@"Server=localhost\SQLEXPRESS;Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=C:\garveza_db\Database1.mdf;Integrated Security=True");
+                SqlConnection telnetconn = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
                 SqlCommand telnetcom = new SqlCommand("sp_insertactivedevicedatalog", telnetconn); //Stored Procedure
 
                 telnetcom.Connection = telnetconn;
@@ -1212,7 +1213,7 @@ namespace MiviVio
         {
             dataGridView_data_display.Rows.Clear();
             dataGridView_data_display.DataSource = null;
-            SqlConnection Select_conn = new SqlConnection(@"Server=localhost\SQLEXPRESS;Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=C:\garveza_db\Database1.mdf;Integrated Security=True");
+            SqlConnection Select_conn = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
             SqlCommand Select_com;
 
             Select_com = new SqlCommand();
@@ -1257,7 +1258,7 @@ namespace MiviVio
             DialogResult dd = MessageBox.Show("Are you sure to delete device data log from database?", "Confirmation", MessageBoxButtons.YesNo);
             if (dd == DialogResult.Yes)
             {
-                SqlConnection con = new SqlConnection(@"Server=localhost\SQLEXPRESS;Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=C:\garveza_db\Database1.mdf;Integrated Security=True");
+                SqlConnection con = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
                 con.Open();
                 string trun_qry = "truncate table active_devicedatalog ";
                 SqlCommand com = new SqlCommand(trun_qry, con);

@@ -387,7 +387,7 @@ namespace MiviVio
             }
             else
             {
-                SqlConnection cn = new SqlConnection(@"Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=C:\garveza_db\Database1.mdf;Integrated Security=True");
+                SqlConnection cn = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
                 SqlCommand cmd = new SqlCommand("sp_device_update", cn);
                 cmd.CommandType = CommandType.StoredProcedure;
                 // Every field is sent whatever its visibility, so values typed into a box that is
@@ -417,6 +417,7 @@ namespace MiviVio
                     this.Hide();
                     Form_Device_Add form = new Form_Device_Add();
                     form.Closed += (s, args) => this.Close();
+                    form.Show();
 
                 }
                 else

@@ -27,7 +27,7 @@ namespace MiviVio
 {
     public class all_device_data_collect : Form
     {
-        SqlConnection con = new SqlConnection(@"Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=C:\garveza_db\Database1.mdf;Integrated Security=True");
+        SqlConnection con = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
         SqlCommand com;
         private TcpClient tcpclient;
         private Thread readWriteThread;
@@ -1723,7 +1723,7 @@ namespace MiviVio
             DialogResult decision = MessageBox.Show("Do you want to overwrite on the previous data log? If 'yes' it will delete previous data log permanetly.","Confirmation", MessageBoxButtons.YesNo);
             if (decision == DialogResult.Yes)
             {
-                String conString = "Server=localhost\\SQLEXPRESS;Data Source=(LocalDB)\\MSSQLLocalDB;AttachDbFilename=C:\\garveza_db\\Database1.mdf;Integrated Security=True";
+                String conString = Settings.Default.Database1ConnectionString;
                 SqlConnection CN = new SqlConnection(conString);
 
                 string SQLcode = "truncate table active_devicedatalog ";
