@@ -78,12 +78,19 @@ class Database
         return Regex.Replace(sql, @"\bTRUNCATE\s+TABLE\b", "DELETE FROM", RegexOptions.IgnoreCase);
     }
 
-    /// <summary>Runs a SQL batch; returns its result sets and the rows its other statements changed.</summary>
-    public (List<ResultSet> Results, int Changed) ExecuteBatch(string sql)
+    /// <summary>
+    /// Runs a SQL batch with the given parameters; returns its result sets and the rows its other
+    /// statements changed.
+    /// </summary>
+    public (List<ResultSet> Results, int Changed) ExecuteBatch(string sql, List<(string Name, object Value)> parameters)
     {
         lock (gate)
         {
             using SqliteCommand command = new(Translate(sql), connection);
+            foreach ((string name, object value) in parameters)
+            {
+                command.Parameters.AddWithValue(name, value ?? DBNull.Value);
+            }
             return Run(command);
         }
     }

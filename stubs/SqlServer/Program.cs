@@ -176,18 +176,24 @@ namespace SqlServerStandIn
             string sql = Encoding.Unicode.GetString(message, start, message.Length - start);
             try
             {
-                (List<ResultSet> results, int changed) = database.ExecuteBatch(sql);
-                foreach (ResultSet result in results)
-                {
-                    WriteResult(reply, result);
-                    reply.Done(0xFD, (ushort)(DoneCount | DoneMore), 0xC1, result.Rows.Count);
-                }
-                reply.Done(0xFD, changed >= 0 && results.Count == 0 ? DoneCount : (ushort)0, 0, Math.Max(changed, 0));
+                (List<ResultSet> results, int changed) = database.ExecuteBatch(sql, new List<(string, object)>());
+                WriteResults(reply, results, changed, 0xFD);
             }
             catch (Exception e)
             {
                 Error(reply, 0xFD, e);
             }
+        }
+
+        /// <summary>Each result set ends with a DONE counting its rows; the last DONE counts the rows changed.</summary>
+        static void WriteResults(Token reply, List<ResultSet> results, int changed, byte doneToken)
+        {
+            foreach (ResultSet result in results)
+            {
+                WriteResult(reply, result);
+                reply.Done(doneToken, (ushort)(DoneCount | DoneMore), 0xC1, result.Rows.Count);
+            }
+            reply.Done(doneToken, changed >= 0 && results.Count == 0 ? DoneCount : (ushort)0, 0, Math.Max(changed, 0));
         }
 
         void Call(byte[] message, Token reply)
@@ -198,15 +204,24 @@ namespace SqlServerStandIn
                 int nameLength = reader.UShort();
                 string name = nameLength == 0xFFFF ? "#" + reader.UShort() : reader.Unicode(nameLength);
                 reader.UShort();
-                Dictionary<string, object> arguments = new(StringComparer.OrdinalIgnoreCase);
+                List<(string Name, object Value)> arguments = new();
                 while (!reader.AtEnd)
                 {
                     string parameter = reader.Unicode(reader.Byte());
                     reader.Byte();
-                    arguments[parameter] = reader.Value();
+                    arguments.Add((parameter, reader.Value()));
                 }
-                int changed = database.ExecuteProcedure(name, arguments);
-                reply.Done(0xFF, DoneCount, 0xC5, changed);
+                if (name == "#10" || name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+                {
+                    // sp_executesql: the statement, its parameter declarations, then the parameters.
+                    (List<ResultSet> results, int rows) = database.ExecuteBatch((string)arguments[0].Value, arguments.Skip(2).ToList());
+                    WriteResults(reply, results, rows, 0xFF);
+                }
+                else
+                {
+                    int changed = database.ExecuteProcedure(name, arguments.ToDictionary(a => a.Name, a => a.Value, StringComparer.OrdinalIgnoreCase));
+                    reply.Done(0xFF, DoneCount, 0xC5, changed);
+                }
                 reply.Byte(0x79);
                 reply.Int(0);
                 reply.Done(0xFE, 0, 0xE0, 0);
