@@ -48,6 +48,11 @@ namespace MiviVio.Tests
             marshal = created;
         }
 
+        static DeviceListForm main;
+
+        /// <summary>The main window that most tests share; closing it would end the process.</summary>
+        public static DeviceListForm Main => main ?? (main = Show(() => new DeviceListForm()));
+
         public static T Run<T>(Func<T> action) => (T)marshal.Invoke(action);
 
         public static void Run(Action action) => marshal.Invoke(action);
@@ -56,6 +61,11 @@ namespace MiviVio.Tests
         public static void Start(Action action) => marshal.BeginInvoke(action);
 
         public static void Click(Form form, string button) => Start(() => Get<Button>(form, button).PerformClick());
+
+        /// <summary>Clicks a grid cell's content, as the grid reports a click on a button or check box.</summary>
+        public static void ClickCell(DataGridView grid, int column, int row) => Start(() =>
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) }));
 
         public static T Get<T>(object owner, string field)
         {
