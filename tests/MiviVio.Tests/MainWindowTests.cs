@@ -68,7 +68,8 @@ namespace MiviVio.Tests
             UI.Click(add, "data_update_btn");
 
             Assert.Equal("Data saved Successfully, Click On Refresh Data", UI.Answer());
-            UI.Run(() => UI.Find<Form_Device_Add>(add).Close());
+            Form_Device_Add next = UI.Find<Form_Device_Add>(add);
+            UI.Run(() => next.Close());
             DataRow row = Db.Query("select * from devicedata").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "MQTT Wifi Hourmeter", "Compressor", "127.0.0.1", "site/compressor", "1" },
                 new[] { row["device_type"], row["device_name"], row["ip_address"], row["mqtt_topic"], row["devicestatus"] });
@@ -163,7 +164,8 @@ namespace MiviVio.Tests
             Db.OnlyDevice(null, null, null, null);
             Db.Setting("data_collect_active_passive", "device_displaytype", "Manually");
             UI.Click(main, "button4");
-            UI.Run(() => UI.Find<all_device_data_collect>().Close());
+            all_device_data_collect manual = UI.Find<all_device_data_collect>();
+            UI.Run(() => manual.Close());
 
             Db.Setting("data_collect_active_passive", "device_displaytype", "Automatically");
             UI.Click(main, "button4");
