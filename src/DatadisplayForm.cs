@@ -158,7 +158,9 @@ namespace MiviVio
                 string input_state = substrings[4].Trim();
                 string relay_state = substrings[5].Trim();
                 string vlt_temp_state = substrings[6].Trim();
-                foreach (DataGridViewRow row in dataGridView_data_display.Rows)
+                // A copy of the rows: the update below removes and adds rows, which Mono's row
+                // enumerator does not allow.
+                foreach (DataGridViewRow row in dataGridView_data_display.Rows.Cast<DataGridViewRow>().ToList())
                 {
                     object valueCell = row.Cells[0].Value;
 

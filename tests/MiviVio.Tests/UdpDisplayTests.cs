@@ -1,0 +1,141 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MiviVio.Tests
+{
+    public class UdpDisplayTests
+    {
+        static DataGridView Grid(DatadisplayForm form) => UI.Get<DataGridView>(form, "dataGridView_data_display");
+
+        /// <summary>Sends a datagram to port 30315 from the given loopback address, as a passive device does.</summary>
+        static void Send(string from, params string[] fields)
+        {
+            using (UdpClient device = new UdpClient(new IPEndPoint(IPAddress.Parse(from), 0)))
+            {
+                byte[] datagram = Encoding.UTF8.GetBytes(string.Join("\n", fields));
+                device.Send(datagram, datagram.Length, new IPEndPoint(IPAddress.Loopback, 30315));
+            }
+        }
+
+        static string[] Datagram(string name, string hours) =>
+            new[] { name, "2026-12-13 10:00:00, Sun", hours, "8.00", "1,0", "0,1", "12.2V/22.0C", "x:5000", "02:00:00:00:00:01" };
+
+        static DatadisplayForm Open()
+        {
+            DeviceListForm main = UI.Main;
+            return UI.Show(() => new DatadisplayForm());
+        }
+
+        [Fact]
+        public void DatagramsAddARowPerSenderAndUpdateIt()
+        {
+            DatadisplayForm form = Open();
+            try
+            {
+                Send("127.0.0.1", Datagram("Pump", "75.00"));
+                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "127.0.0.1".Equals(r.Cells[0].Value)));
+                UI.Run(() => Assert.Equal(new object[] { "127.0.0.1", "Pump", "2026-12-13 10:00:00- Sun", "02:00:00:00:00:01", "75.00", "8.00", "1,0", "0,1", "12.2V/22.0C", "5000" },
+                    Grid(form).Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()));
+
+                Send("127.0.0.2", Datagram("Fan", "3.00"));
+                Send("127.0.0.1", Datagram("Pump", "76.00"));
+                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "76.00".Equals(r.Cells[4].Value)));
+                Send("127.0.0.1", "Pump", "short");
+                Send("127.0.0.2", Datagram("Fan", "4.00"));
+                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "4.00".Equals(r.Cells[4].Value)));
+                UI.Run(() =>
+                {
+                    DataGridViewRow[] rows = Grid(form).Rows.Cast<DataGridViewRow>().ToArray();
+                    Assert.Equal(new[] { "127.0.0.1", "127.0.0.2" }, rows.Select(r => (string)r.Cells[0].Value).OrderBy(a => a));
+                    Assert.Equal("76.00", rows.Single(r => "127.0.0.1".Equals(r.Cells[0].Value)).Cells[4].Value);
+                    Assert.False(UI.Get<Label>(form, "label_data_display_updating").Visible);
+                });
+            }
+            finally
+            {
+                UI.Release(form);
+            }
+        }
+
+        [Fact]
+        public void EachCheckBoxShowsOrHidesItsColumn()
+        {
+            DatadisplayForm form = Open();
+            string[] boxes = { "ipaddress_chkbox", "servernm_chkbox", "tdm_chkbox", "macaddres_chkbox", "meter1hours_chkbox", "meter2hours_chkbox",
+                "ainvalues4_chkbox", "relay_state_chkbox", "inputvoltage_chkbox", "temp_chkbox" };
+            try
+            {
+                UI.Run(() =>
+                {
+                    for (int i = 0; i < boxes.Length; i++)
+                    {
+                        CheckBox box = UI.Get<CheckBox>(form, boxes[i]);
+                        box.Checked = false;
+                        Assert.False(Grid(form).Columns[i].Visible, boxes[i]);
+                        box.Checked = true;
+                        Assert.True(Grid(form).Columns[i].Visible, boxes[i]);
+                    }
+                });
+            }
+            finally
+            {
+                UI.Release(form);
+            }
+        }
+
+        [Fact]
+        public void RefreshClearsTheGridAndListensAgain()
+        {
+            DatadisplayForm form = Open();
+            try
+            {
+                Send("127.0.0.1", Datagram("Pump", "75.00"));
+                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "Pump".Equals(r.Cells[1].Value)));
+                UI.Click(form, "data_update_btn");
+                UI.Run(() =>
+                {
+                    Assert.Equal(0, Grid(form).Rows.Count);
+                    Assert.True(UI.Get<Label>(form, "label_data_display_updating").Visible);
+                });
+                Send("127.0.0.1", Datagram("Pump", "77.00"));
+                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "77.00".Equals(r.Cells[4].Value)));
+            }
+            finally
+            {
+                UI.Release(form);
+            }
+        }
+
+        [Fact]
+        public void ExportWritesEveryRowsVisibleColumns()
+        {
+            DatadisplayForm form = Open();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            try
+            {
+                Send("127.0.0.1", Datagram("Pump", "75.00"));
+                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "Pump".Equals(r.Cells[1].Value)));
+                UI.Run(() => UI.Get<CheckBox>(form, "tdm_chkbox").Checked = false);
+                UI.Click(form, "button_export_to_CSV");
+                UI.SaveAs(file);
+                Assert.Equal("Data will be exported and you will be notified when it is ready.", UI.Answer());
+                Assert.Equal("Your file was generated and its ready for use.", UI.Answer());
+            }
+            finally
+            {
+                UI.Release(form);
+            }
+            Assert.Equal(new[]
+            {
+                "IP_Address,hostname,macaddress,meter1hour,meter2hours,Input_Values,relaystate,inputvoltage,portno,",
+                "127.0.0.1,Pump,02:00:00:00:00:01,75.00,8.00,1,0,0,1,12.2V/22.0C,5000,",
+            }, File.ReadAllLines(file));
+        }
+    }
+}
