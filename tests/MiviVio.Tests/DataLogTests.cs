@@ -22,6 +22,7 @@ namespace MiviVio.Tests
             finally
             {
                 Db.Setting("set_csvautologsave", "is_autosave", "No");
+                Db.Setting("frequency_time", "freqn_time", 1);
             }
 
             DataRow[] log = Db.Query("select * from active_devicedatalog").Rows.Cast<DataRow>().ToArray();

@@ -61,6 +61,20 @@ namespace MiviVio.Tests
         }
 
         [Fact]
+        public void EachIntervalReadsAgainIntoTheSameRow()
+        {
+            Db.Setting("frequency_time", "freqn_time", 1);
+            all_device_data_collect form = OpenOn("Network Hourmeter", UI.HttpPort.ToString(), "", "127.0.0.1:18080");
+            string first = UI.Run(() => (string)Row(form, "127.0.0.1:18080").Cells[3].Value);
+            UI.WaitUntil(() => !first.Equals(Row(form, "127.0.0.1:18080").Cells[3].Value), 90);
+            UI.Run(() =>
+            {
+                Assert.Equal(1, Grid(form).Rows.Count);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void ADeviceThatDoesNotAnswerShowsNoDataFound()
         {
             all_device_data_collect form = OpenOn("Network Hourmeter", "1", "", "127.0.0.1:1");
