@@ -11,6 +11,14 @@ namespace MiviVio.Tests
     {
         static DataGridView DeviceGrid => UI.Get<DataGridView>(UI.Main, "dataGridView2");
 
+        /// <summary>Leaves one Network Hourmeter in devicedata and refreshes the main window's list.</summary>
+        static void ListOnly(string name)
+        {
+            Db.OnlyDevice("Network Hourmeter", name, "127.0.0.1", "18080");
+            UI.Click(UI.Main, "discover_device_btn");
+            UI.WaitUntil(() => DeviceGrid.Rows.Count > 0 && name.Equals(DeviceGrid.Rows[0].Cells["device_name"].Value));
+        }
+
         [Fact]
         public void StartLoadsTheDeviceListFromTheDatabase()
         {
@@ -109,9 +117,7 @@ namespace MiviVio.Tests
         [Fact]
         public void EditSavesTheRowAndOpensTheAddWindow()
         {
-            Db.OnlyDevice("Network Hourmeter", "Boiler", "127.0.0.1", "18080");
-            UI.Click(UI.Main, "discover_device_btn");
-            UI.WaitUntil(() => DeviceGrid.Rows.Count > 0 && "Boiler".Equals(DeviceGrid.Rows[0].Cells["device_name"].Value));
+            ListOnly("Boiler");
             UI.ClickCell(DeviceGrid, 12, 0);
             Form5_Device_connect edit = UI.Find<Form5_Device_connect>();
             UI.Run(() =>
@@ -142,9 +148,7 @@ namespace MiviVio.Tests
         [Fact]
         public void DeleteAsksThenRemovesTheRow()
         {
-            Db.OnlyDevice("Network Hourmeter", "Old meter", "127.0.0.1", "18080");
-            UI.Click(UI.Main, "discover_device_btn");
-            UI.WaitUntil(() => DeviceGrid.Rows.Count > 0 && "Old meter".Equals(DeviceGrid.Rows[0].Cells["device_name"].Value));
+            ListOnly("Old meter");
 
             UI.ClickCell(DeviceGrid, 13, 0);
             Assert.Equal("Are you sure to delete device?", UI.Answer(DialogResult.No));
