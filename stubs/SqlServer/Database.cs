@@ -97,7 +97,8 @@ class Database
 
     /// <summary>
     /// Calls a stored procedure with the given parameters, each converted to its declared type as
-    /// SQL Server converts it; returns the rows its statements changed.
+    /// SQL Server converts it; returns the rows its statements changed. The argument names are
+    /// compared without case, as the caller's dictionary does.
     /// </summary>
     public int ExecuteProcedure(string name, Dictionary<string, object> arguments)
     {
@@ -117,12 +118,11 @@ class Database
             using SqliteCommand command = new(procedure.Body, connection);
             foreach ((string parameter, string type) in procedure.Parameters)
             {
-                string key = arguments.Keys.FirstOrDefault(k => string.Equals(k, "@" + parameter, StringComparison.OrdinalIgnoreCase));
-                if (key == null)
+                if (!arguments.TryGetValue("@" + parameter, out object value))
                 {
                     throw new SqlError(201, $"Procedure or function '{name}' expects parameter '@{parameter}', which was not supplied.");
                 }
-                command.Parameters.AddWithValue("@" + parameter, Convert(arguments[key], type));
+                command.Parameters.AddWithValue("@" + parameter, Convert(value, type));
             }
             return Run(command).Changed;
         }
