@@ -10,13 +10,10 @@ namespace uPLibrary.Networking.M2Mqtt.Messages
 
     public class MqttMsgPublishEventArgs : EventArgs
     {
-        public MqttMsgPublishEventArgs(string topic, byte[] message)
+        public MqttMsgPublishEventArgs(byte[] message)
         {
-            Topic = topic;
             Message = message;
         }
-
-        public string Topic { get; private set; }
 
         public byte[] Message { get; private set; }
     }

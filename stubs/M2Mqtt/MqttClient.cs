@@ -126,7 +126,6 @@ namespace uPLibrary.Networking.M2Mqtt
         {
             int qos = (header >> 1) & 0x03;
             int topicLength = ReadUInt16(packet, 0);
-            string topic = Encoding.UTF8.GetString(packet, 2, topicLength);
             int offset = 2 + topicLength;
             ushort id = 0;
             if (qos > 0)
@@ -155,7 +154,7 @@ namespace uPLibrary.Networking.M2Mqtt
             EventHandler<MqttMsgPublishEventArgs> handler = MqttMsgPublishReceived;
             if (deliver && handler != null)
             {
-                handler(this, new MqttMsgPublishEventArgs(topic, message));
+                handler(this, new MqttMsgPublishEventArgs(message));
             }
         }
 

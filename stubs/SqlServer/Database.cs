@@ -148,7 +148,7 @@ class Database
         }
         if (type.Contains("DATE"))
         {
-            return value is string text ? DateTime.Parse(text, CultureInfo.InvariantCulture) : value;
+            return value;
         }
         return System.Convert.ToString(value, CultureInfo.InvariantCulture);
     }

@@ -26,9 +26,9 @@ namespace SqlServerStandIn
     /// <summary>One client connection: reads TDS messages and answers each.</summary>
     class TdsSession
     {
-        const byte Prelogin = 0x12, Login7 = 0x10, SqlBatch = 0x01, Rpc = 0x03, Attention = 0x06, Reply = 0x04;
+        const byte Prelogin = 0x12, Login7 = 0x10, SqlBatch = 0x01, Rpc = 0x03, Reply = 0x04;
         const int PacketSize = 4096;
-        const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttention = 0x20;
+        const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10;
         static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
         readonly TcpClient client;
@@ -63,9 +63,6 @@ namespace SqlServerStandIn
                             break;
                         case Rpc:
                             Call(message, reply);
-                            break;
-                        case Attention:
-                            reply.Done(0xFD, DoneAttention, 0, 0);
                             break;
                         default:
                             Error(reply, 0xFD, new SqlError(40000, $"Unsupported TDS message type {type}."));
@@ -211,7 +208,7 @@ namespace SqlServerStandIn
                     reader.Byte();
                     arguments.Add((parameter, reader.Value()));
                 }
-                if (name == "#10" || name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+                if (name == "#10")
                 {
                     // sp_executesql: the statement, its parameter declarations, then the parameters.
                     (List<ResultSet> results, int rows) = database.ExecuteBatch((string)arguments[0].Value, arguments.Skip(2).ToList());
@@ -303,7 +300,7 @@ namespace SqlServerStandIn
                                 reply.Byte(0);
                                 break;
                             }
-                            DateTime time = value is DateTime t ? t : DateTime.Parse(Convert.ToString(value), System.Globalization.CultureInfo.InvariantCulture);
+                            DateTime time = DateTime.Parse(Convert.ToString(value), System.Globalization.CultureInfo.InvariantCulture);
                             reply.Byte(8);
                             reply.Int((time.Date - new DateTime(1900, 1, 1)).Days);
                             reply.Int((int)Math.Round(time.TimeOfDay.Ticks * 300.0 / TimeSpan.TicksPerSecond));
@@ -411,49 +408,23 @@ namespace SqlServerStandIn
             return value;
         }
 
-        /// <summary>A parameter's TYPE_INFO and value: the character, integer and date-time types.</summary>
+        /// <summary>A parameter's TYPE_INFO and value: the nvarchar, integer and date-time types.</summary>
         public object Value()
         {
             byte type = Byte();
             switch (type)
             {
-                case 0xE7: case 0xA7: case 0xEF: case 0xAF:
-                    bool unicode = type == 0xE7 || type == 0xEF;
-                    ushort maxLength = UShort();
+                case 0xE7:
+                    UShort();
                     Take(5);
-                    byte[] text;
-                    if (maxLength == 0xFFFF)
-                    {
-                        ulong total = BitConverter.ToUInt64(Take(8));
-                        if (total == ulong.MaxValue)
-                        {
-                            return null;
-                        }
-                        List<byte> chunks = new();
-                        for (int chunk = BitConverter.ToInt32(Take(4)); chunk > 0; chunk = BitConverter.ToInt32(Take(4)))
-                        {
-                            chunks.AddRange(Take(chunk));
-                        }
-                        text = chunks.ToArray();
-                    }
-                    else
-                    {
-                        ushort length = UShort();
-                        if (length == 0xFFFF)
-                        {
-                            return null;
-                        }
-                        text = Take(length);
-                    }
-                    return unicode ? Encoding.Unicode.GetString(text) : Encoding.Latin1.GetString(text);
-                case 0x26: case 0x68:
+                    ushort length = UShort();
+                    return length == 0xFFFF ? null : Encoding.Unicode.GetString(Take(length));
+                case 0x26:
                     Byte();
                     byte[] integer = Take(Byte());
                     return integer.Length switch
                     {
                         0 => null,
-                        1 => (long)integer[0],
-                        2 => (long)BitConverter.ToInt16(integer),
                         4 => (long)BitConverter.ToInt32(integer),
                         _ => BitConverter.ToInt64(integer),
                     };

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -82,7 +83,7 @@ namespace MiviVio.Tests
         public void SettingsLeftAsStoredWriteNothing()
         {
             object[] Stamps() => new[] { "dtm_setting", "data_collect_active_passive", "set_csvautologsave" }.Select(t => Stored(t, "updated_at")).ToArray();
-            Db.Execute("update dtm_setting set updated_at = '2000-01-01' where id = 1");
+            Db.Setting("dtm_setting", "updated_at", new DateTime(2000, 1, 1));
             object[] before = Stamps();
             AppSetting_Form form = Open();
             UI.Run(() => UI.Get<ComboBox>(form, "comboBox_timeformat").SelectedIndex = 0);

@@ -10,8 +10,9 @@ namespace MiviVio.Tests
         public void WithLogDataToCsvYesTheLoggerReadsEveryDeviceIntoTheLog()
         {
             Db.OnlyDevice("Network Hourmeter", "Meter-HTTP", "127.0.0.1", UI.HttpPort.ToString());
-            Db.Execute("insert into devicedata (device_type, device_name, ip_address, port_no, usrnm, pswd, mqtt_topic) values ('Wifi Hourmeter', 'Telnet', '127.0.0.1', @p0, '', 'secret', ''), ('MQTT Wifi Hourmeter', 'Mqtt', '127.0.0.1', '', '', '', @p1), ('Network Hourmeter', 'Silent', '127.0.0.1', '1', 'guest', 'guest', '')",
-                UI.TelnetPort.ToString(), UI.MqttTopic);
+            Db.Execute("insert into devicedata (device_type, device_name, ip_address, port_no, usrnm, pswd, mqtt_topic) values (@p0, @p1, @p2, @p3, @p4, @p5, @p4), (@p6, @p7, @p2, @p4, @p4, @p4, @p8), (@p9, @p10, @p2, @p11, @p12, @p12, @p4)",
+                "Wifi Hourmeter", "Telnet", "127.0.0.1", UI.TelnetPort.ToString(), "", "secret", "MQTT Wifi Hourmeter", "Mqtt", UI.MqttTopic,
+                "Network Hourmeter", "Silent", "1", "guest");
             Db.Setting("frequency_time", "freqn_time", 60);
             Db.Setting("set_csvautologsave", "is_autosave", "Yes");
             try

@@ -186,8 +186,8 @@ namespace MiviVio.Tests
             Execute("delete from active_devicedatalog");
             if (type != null)
             {
-                Execute("insert into devicedata (device_type, device_name, ip_address, port_no, usrnm, pswd, devicestatus, mqtt_topic) values (@p0, @p1, @p2, @p3, 'guest', 'guest', '1', @p4)",
-                    type, name, address, port, topic);
+                Execute("insert into devicedata (device_type, device_name, ip_address, port_no, usrnm, pswd, devicestatus, mqtt_topic) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
+                    type, name, address, port, "guest", "guest", "1", topic);
             }
         }
 

@@ -181,7 +181,8 @@ namespace MiviVio.Tests
         public void ExportWritesTheDataLogToTheChosenFile()
         {
             Db.OnlyDevice(null, null, null, null);
-            Db.Execute("insert into active_devicedatalog (addrs, srvname, Dtm, macaddress, meter1hour, meter1state, meter2hours, meter2state, din1value, din2value, din3value, din4value, ain1value, ain2value, ain3value, ain4value, relaystate, inputvoltage, temp, MAXG) values ('10.0.0.5:80', 'Mill', '12/13/2026 09:00:00 PM', 'AA', '1.5 | h', 'Running', '2.5 | h', 'Stopped', '1', '0', '1', '0', '2.1', '0', '0', '0', '1|0', '12', '25C', '1.1')");
+            Db.Execute("insert into active_devicedatalog (addrs, srvname, Dtm, macaddress, meter1hour, meter1state, meter2hours, meter2state, din1value, din2value, din3value, din4value, ain1value, ain2value, ain3value, ain4value, relaystate, inputvoltage, temp, MAXG) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p8, @p9, @p10, @p9, @p9, @p9, @p11, @p12, @p13, @p14)",
+                "10.0.0.5:80", "Mill", "12/13/2026 09:00:00 PM", "AA", "1.5 | h", "Running", "2.5 | h", "Stopped", "1", "0", "2.1", "1|0", "12", "25C", "1.1");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
 
             UI.Click(UI.Main, "button_exportAllActiveDataLog");
@@ -198,7 +199,7 @@ namespace MiviVio.Tests
         public void DeleteDataLogAsksThenEmptiesTheLog()
         {
             Db.OnlyDevice(null, null, null, null);
-            Db.Execute("insert into active_devicedatalog (addrs, srvname) values ('10.0.0.5:80', 'Mill')");
+            Db.Execute("insert into active_devicedatalog (addrs, srvname) values (@p0, @p1)", "10.0.0.5:80", "Mill");
 
             UI.Click(UI.Main, "button_deleteDevicedatalog");
             Assert.Equal("Are you sure to delete device data log from database?", UI.Answer(DialogResult.No));

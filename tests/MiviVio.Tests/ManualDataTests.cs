@@ -27,8 +27,8 @@ namespace MiviVio.Tests
         public void LoadShowsOneRowOfReadingsPerDevice()
         {
             Db.OnlyDevice("Network Hourmeter", "Meter-HTTP", "127.0.0.1", UI.HttpPort.ToString());
-            Db.Execute("insert into devicedata (device_type, device_name, ip_address, port_no, pswd, mqtt_topic) values ('Wifi Hourmeter', 'T', '127.0.0.1', @p0, 'secret', ''), ('MQTT Wifi Hourmeter', 'M', '127.0.0.1', '', '', @p1)",
-                UI.TelnetPort.ToString(), UI.MqttTopic);
+            Db.Execute("insert into devicedata (device_type, device_name, ip_address, port_no, pswd, mqtt_topic) values (@p0, @p1, @p2, @p3, @p4, @p5), (@p6, @p7, @p2, @p5, @p5, @p8)",
+                "Wifi Hourmeter", "T", "127.0.0.1", UI.TelnetPort.ToString(), "secret", "", "MQTT Wifi Hourmeter", "M", UI.MqttTopic);
             Db.Setting("dtm_setting", "dtm_type", "yyyy/MM/dd hh:mm:ss tt (Ex: 2015/05/29 05:50 AM)");
             all_device_data_collect form;
             try
@@ -112,7 +112,8 @@ namespace MiviVio.Tests
         public void ClickingSelectTogglesTheRowAndExportWritesTheSelectedRows()
         {
             Db.OnlyDevice("Network Hourmeter", "Meter", "127.0.0.1", UI.HttpPort.ToString());
-            Db.Execute("insert into devicedata (device_type, device_name, ip_address, port_no, pswd, mqtt_topic) values ('Wifi Hourmeter', 'T', '127.0.0.1', @p0, 'secret', '')", UI.TelnetPort.ToString());
+            Db.Execute("insert into devicedata (device_type, device_name, ip_address, port_no, pswd, mqtt_topic) values (@p0, @p1, @p2, @p3, @p4, @p5)",
+                "Wifi Hourmeter", "T", "127.0.0.1", UI.TelnetPort.ToString(), "secret", "");
             all_device_data_collect form = UI.Show(() => new all_device_data_collect());
             UI.WaitUntil(() => Grid(form).Rows.Count == 2);
             UI.Run(() => UI.Get<CheckBox>(form, "macaddres_chkbox").Checked = false);
@@ -141,7 +142,7 @@ namespace MiviVio.Tests
         public void OverwriteAsksThenEmptiesTheDataLog()
         {
             Db.OnlyDevice(null, null, null, null);
-            Db.Execute("insert into active_devicedatalog (addrs, srvname) values ('10.0.0.5:80', 'Mill')");
+            Db.Execute("insert into active_devicedatalog (addrs, srvname) values (@p0, @p1)", "10.0.0.5:80", "Mill");
             all_device_data_collect form = UI.Show(() => new all_device_data_collect());
 
             UI.Click(form, "button_overwrite_data");
