@@ -529,6 +529,7 @@ namespace MiviVio
                 }
                 catch
                 {
+                    con.Close();
                     MessageBox.Show("Enter Valid Data");
                 }
 

@@ -148,6 +148,8 @@ namespace MiviVio
 
         public void show_device_list()
         {
+            // No current cell: Mono's DataGridView leaves a clicked button cell after its column is cleared.
+            dataGridView2.CurrentCell = null;
             dataGridView2.Columns.Clear();
             dataGridView2.DataSource = null;
             try

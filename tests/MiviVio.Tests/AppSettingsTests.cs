@@ -75,6 +75,11 @@ namespace MiviVio.Tests
             UI.Click(form, "button_freqnsave");
             Assert.Equal("Enter Valid Data", UI.Answer());
             Assert.Equal(60, Stored("frequency_time", "freqn_time"));
+
+            UI.Run(() => UI.Get<TextBox>(form, "textBox_freqninterval").Text = "2");
+            UI.Click(form, "button_freqnsave");
+            Assert.Equal("Data updated Successfully.", UI.Answer());
+            Assert.Equal(2, Stored("frequency_time", "freqn_time"));
             UI.Run(() => form.Close());
             Db.Setting("frequency_time", "freqn_time", 1);
         }

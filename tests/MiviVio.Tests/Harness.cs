@@ -25,6 +25,9 @@ namespace MiviVio.Tests
 
         static readonly Control marshal;
 
+        /// <summary>An exception that escaped a handler: every wait then fails.</summary>
+        static Exception fault;
+
         public static string ConnectionString => Settings.Default.Database1ConnectionString;
 
         static UI()
@@ -39,6 +42,8 @@ namespace MiviVio.Tests
                 created = new Control();
                 created.CreateControl();
                 ready.Set();
+                // Kept here, instead of in Mono's exception dialog, which would block the tests.
+                Application.ThreadException += (s, e) => fault = e.Exception;
                 Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -62,10 +67,16 @@ namespace MiviVio.Tests
 
         public static void Click(Form form, string button) => Start(() => Get<Button>(form, button).PerformClick());
 
-        /// <summary>Clicks a grid cell's content, as the grid reports a click on a button or check box.</summary>
+        /// <summary>Left-clicks the middle of a grid cell: the grid's mouse down, click and up, in a mouse click's order.</summary>
         public static void ClickCell(DataGridView grid, int column, int row) => Start(() =>
-            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) }));
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+            }
+        });
 
         public static T Get<T>(object owner, string field)
         {
@@ -85,9 +96,10 @@ namespace MiviVio.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!Run(condition))
             {
-                Assert.True(DateTime.Now < end, "timed out waiting");
+                Assert.True(fault == null && DateTime.Now < end, fault?.ToString() ?? "timed out waiting");
                 Thread.Sleep(100);
             }
+            Assert.Null(fault);
         }
 
         /// <summary>Waits for an open, visible form of type T (a new one, when not in <paramref name="except"/>).</summary>

@@ -149,16 +149,17 @@ namespace MiviVio.Tests
         public void DeleteAsksThenRemovesTheRow()
         {
             ListOnly("Old meter");
+            Db.Execute("insert into devicedata (device_name) values (@p0)", "Kept meter");
 
             UI.ClickCell(DeviceGrid, 13, 0);
             Assert.Equal("Are you sure to delete device?", UI.Answer(DialogResult.No));
-            Assert.Equal(1, Db.Query("select * from devicedata").Rows.Count);
+            Assert.Equal(2, Db.Query("select * from devicedata").Rows.Count);
 
             UI.ClickCell(DeviceGrid, 13, 0);
             UI.Answer(DialogResult.Yes);
             Assert.Equal("Device removed Successfully", UI.Answer());
-            Assert.Equal(0, Db.Query("select * from devicedata").Rows.Count);
-            UI.WaitUntil(() => !DeviceGrid.Rows.Cast<DataGridViewRow>().Any(r => "Old meter".Equals(r.Cells[3].Value)));
+            Assert.Equal("Kept meter", Db.Scalar("select device_name from devicedata"));
+            UI.WaitUntil(() => DeviceGrid.Rows.Count == 1 && "Kept meter".Equals(DeviceGrid.Rows[0].Cells[3].Value));
         }
 
         [Fact]
