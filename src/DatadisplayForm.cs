@@ -29,6 +29,8 @@ namespace MiviVio
 
             // Starts the asynchronous receive loop; rows appear only as datagrams arrive.
             discover_device_by_udp_service();
+            // Closing the window releases port 30315 and ends the receive loop.
+            this.FormClosed += (s, args) => udpClient.Close();
         }
         SqlConnection con = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
         /// <summary>
@@ -96,7 +98,17 @@ namespace MiviVio
             IPEndPoint RemoteIp = new IPEndPoint(IPAddress.Any, 30315);
             // This callback runs on a thread-pool thread; EndReceive overwrites RemoteIp with the
             // sender's address and port, so its initial value is never used.
-            byte[] received = udpClient.EndReceive(res, ref RemoteIp);
+            byte[] received;
+            try
+            {
+                received = udpClient.EndReceive(res, ref RemoteIp);
+            }
+            catch (Exception e) when (e is ObjectDisposedException || e is SocketException)
+            {
+                // The window was closed, which ends the pending receive with either exception: no
+                // invoke and no new receive.
+                return;
+            }
             // This field is written on the receive thread and read inside the marshalled delegate
             // that follows.
             data = Encoding.UTF8.GetString(received);

@@ -141,13 +141,6 @@ namespace MiviVio.Tests
                 Get<Button>(fileDialog, "openSaveButton").PerformClick();
             });
         }
-
-        /// <summary>Closes a DatadisplayForm and releases UDP port 30315 that it holds.</summary>
-        public static void Release(DatadisplayForm display) => Run(() =>
-        {
-            Get<System.Net.Sockets.UdpClient>(display, "udpClient").Close();
-            display.Close();
-        });
     }
 
     /// <summary>Reads and writes the stand-in database directly, with parameters.</summary>

@@ -174,7 +174,7 @@ namespace MiviVio.Tests
 
             Db.Setting("data_collect_active_passive", "device_displaytype", "Automatically");
             UI.Click(main, "button4");
-            UI.Release(UI.Find<DatadisplayForm>());
+            UI.Run(UI.Find<DatadisplayForm>().Close);
             Db.Setting("data_collect_active_passive", "device_displaytype", "Manually");
         }
 

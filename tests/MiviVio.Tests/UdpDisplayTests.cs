@@ -26,6 +26,9 @@ namespace MiviVio.Tests
         static string[] Datagram(string name, string hours) =>
             new[] { name, "2026-12-13 10:00:00, Sun", hours, "8.00", "1,0", "0,1", "12.2V/22.0C", "x:5000", "02:00:00:00:00:01" };
 
+        static bool Shows(DatadisplayForm form, int column, string value) =>
+            Grid(form).Rows.Cast<DataGridViewRow>().Any(r => value.Equals(r.Cells[column].Value));
+
         static DatadisplayForm Open()
         {
             DeviceListForm main = UI.Main;
@@ -36,31 +39,46 @@ namespace MiviVio.Tests
         public void DatagramsAddARowPerSenderAndUpdateIt()
         {
             DatadisplayForm form = Open();
-            try
-            {
-                Send("127.0.0.1", Datagram("Pump", "75.00"));
-                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "127.0.0.1".Equals(r.Cells[0].Value)));
-                UI.Run(() => Assert.Equal(new object[] { "127.0.0.1", "Pump", "2026-12-13 10:00:00- Sun", "02:00:00:00:00:01", "75.00", "8.00", "1,0", "0,1", "12.2V/22.0C", "5000" },
-                    Grid(form).Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()));
+            Send("127.0.0.1", Datagram("Pump", "75.00"));
+            UI.WaitUntil(() => Shows(form, 0, "127.0.0.1"));
+            UI.Run(() => Assert.Equal(new object[] { "127.0.0.1", "Pump", "2026-12-13 10:00:00- Sun", "02:00:00:00:00:01", "75.00", "8.00", "1,0", "0,1", "12.2V/22.0C", "5000" },
+                Grid(form).Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()));
 
-                Send("127.0.0.2", Datagram("Fan", "3.00"));
-                Send("127.0.0.1", Datagram("Pump", "76.00"));
-                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "76.00".Equals(r.Cells[4].Value)));
-                Send("127.0.0.1", "Pump", "short");
-                Send("127.0.0.2", Datagram("Fan", "4.00"));
-                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "4.00".Equals(r.Cells[4].Value)));
-                UI.Run(() =>
-                {
-                    DataGridViewRow[] rows = Grid(form).Rows.Cast<DataGridViewRow>().ToArray();
-                    Assert.Equal(new[] { "127.0.0.1", "127.0.0.2" }, rows.Select(r => (string)r.Cells[0].Value).OrderBy(a => a));
-                    Assert.Equal("76.00", rows.Single(r => "127.0.0.1".Equals(r.Cells[0].Value)).Cells[4].Value);
-                    Assert.False(UI.Get<Label>(form, "label_data_display_updating").Visible);
-                });
-            }
-            finally
+            Send("127.0.0.2", Datagram("Fan", "3.00"));
+            Send("127.0.0.1", Datagram("Pump", "76.00"));
+            UI.WaitUntil(() => Shows(form, 4, "76.00"));
+            Send("127.0.0.1", "Pump", "short");
+            Send("127.0.0.2", Datagram("Fan", "4.00"));
+            UI.WaitUntil(() => Shows(form, 4, "4.00"));
+            UI.Run(() =>
             {
-                UI.Release(form);
+                DataGridViewRow[] rows = Grid(form).Rows.Cast<DataGridViewRow>().ToArray();
+                Assert.Equal(new[] { "127.0.0.1", "127.0.0.2" }, rows.Select(r => (string)r.Cells[0].Value).OrderBy(a => a));
+                Assert.Equal("76.00", rows.Single(r => "127.0.0.1".Equals(r.Cells[0].Value)).Cells[4].Value);
+                Assert.False(UI.Get<Label>(form, "label_data_display_updating").Visible);
+            });
+            UI.Run(() => form.Close());
+        }
+
+        [Fact]
+        public void ClosingTheDisplayWhileADeviceSendsLeavesTheProgramRunning()
+        {
+            DatadisplayForm form = Open();
+            UI.Run(() => form.Close());
+            using (Socket port = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                // Mono sets SO_REUSEADDR on every socket; without it the bind fails while the port is held.
+                port.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+                port.Bind(new IPEndPoint(IPAddress.Any, 30315));
             }
+            Send("127.0.0.1", Datagram("Pump", "75.00"));
+            Db.Setting("data_collect_active_passive", "device_displaytype", "Automatically");
+            UI.Click(UI.Main, "button4");
+            DatadisplayForm again = UI.Find<DatadisplayForm>();
+            Db.Setting("data_collect_active_passive", "device_displaytype", "Manually");
+            Send("127.0.0.1", Datagram("Pump", "76.00"));
+            UI.WaitUntil(() => Shows(again, 4, "76.00"));
+            UI.Run(() => again.Close());
         }
 
         [Fact]
@@ -69,47 +87,35 @@ namespace MiviVio.Tests
             DatadisplayForm form = Open();
             string[] boxes = { "ipaddress_chkbox", "servernm_chkbox", "tdm_chkbox", "macaddres_chkbox", "meter1hours_chkbox", "meter2hours_chkbox",
                 "ainvalues4_chkbox", "relay_state_chkbox", "inputvoltage_chkbox", "temp_chkbox" };
-            try
+            UI.Run(() =>
             {
-                UI.Run(() =>
+                for (int i = 0; i < boxes.Length; i++)
                 {
-                    for (int i = 0; i < boxes.Length; i++)
-                    {
-                        CheckBox box = UI.Get<CheckBox>(form, boxes[i]);
-                        box.Checked = false;
-                        Assert.False(Grid(form).Columns[i].Visible, boxes[i]);
-                        box.Checked = true;
-                        Assert.True(Grid(form).Columns[i].Visible, boxes[i]);
-                    }
-                });
-            }
-            finally
-            {
-                UI.Release(form);
-            }
+                    CheckBox box = UI.Get<CheckBox>(form, boxes[i]);
+                    box.Checked = false;
+                    Assert.False(Grid(form).Columns[i].Visible, boxes[i]);
+                    box.Checked = true;
+                    Assert.True(Grid(form).Columns[i].Visible, boxes[i]);
+                }
+                form.Close();
+            });
         }
 
         [Fact]
         public void RefreshClearsTheGridAndListensAgain()
         {
             DatadisplayForm form = Open();
-            try
+            Send("127.0.0.1", Datagram("Pump", "75.00"));
+            UI.WaitUntil(() => Shows(form, 1, "Pump"));
+            UI.Click(form, "data_update_btn");
+            UI.Run(() =>
             {
-                Send("127.0.0.1", Datagram("Pump", "75.00"));
-                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "Pump".Equals(r.Cells[1].Value)));
-                UI.Click(form, "data_update_btn");
-                UI.Run(() =>
-                {
-                    Assert.Equal(0, Grid(form).Rows.Count);
-                    Assert.True(UI.Get<Label>(form, "label_data_display_updating").Visible);
-                });
-                Send("127.0.0.1", Datagram("Pump", "77.00"));
-                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "77.00".Equals(r.Cells[4].Value)));
-            }
-            finally
-            {
-                UI.Release(form);
-            }
+                Assert.Equal(0, Grid(form).Rows.Count);
+                Assert.True(UI.Get<Label>(form, "label_data_display_updating").Visible);
+            });
+            Send("127.0.0.1", Datagram("Pump", "77.00"));
+            UI.WaitUntil(() => Shows(form, 4, "77.00"));
+            UI.Run(() => form.Close());
         }
 
         [Fact]
@@ -117,20 +123,14 @@ namespace MiviVio.Tests
         {
             DatadisplayForm form = Open();
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
-            try
-            {
-                Send("127.0.0.1", Datagram("Pump", "75.00"));
-                UI.WaitUntil(() => Grid(form).Rows.Cast<DataGridViewRow>().Any(r => "Pump".Equals(r.Cells[1].Value)));
-                UI.Run(() => UI.Get<CheckBox>(form, "tdm_chkbox").Checked = false);
-                UI.Click(form, "button_export_to_CSV");
-                UI.SaveAs(file);
-                Assert.Equal("Data will be exported and you will be notified when it is ready.", UI.Answer());
-                Assert.Equal("Your file was generated and its ready for use.", UI.Answer());
-            }
-            finally
-            {
-                UI.Release(form);
-            }
+            Send("127.0.0.1", Datagram("Pump", "75.00"));
+            UI.WaitUntil(() => Shows(form, 1, "Pump"));
+            UI.Run(() => UI.Get<CheckBox>(form, "tdm_chkbox").Checked = false);
+            UI.Click(form, "button_export_to_CSV");
+            UI.SaveAs(file);
+            Assert.Equal("Data will be exported and you will be notified when it is ready.", UI.Answer());
+            Assert.Equal("Your file was generated and its ready for use.", UI.Answer());
+            UI.Run(() => form.Close());
             Assert.Equal(new[]
             {
                 "IP_Address,hostname,macaddress,meter1hour,meter2hours,Input_Values,relaystate,inputvoltage,portno,",
