@@ -105,8 +105,7 @@ namespace MiviVio
             }
             catch (Exception e) when (e is ObjectDisposedException || e is SocketException)
             {
-                // The window was closed, which ends the pending receive with either exception: no
-                // invoke and no new receive.
+                // The window was closed: no invoke and no new receive.
                 return;
             }
             // This field is written on the receive thread and read inside the marshalled delegate

@@ -431,10 +431,6 @@ namespace SqlServerStandIn
                 case 0x6F:
                     Byte();
                     byte[] time = Take(Byte());
-                    if (time.Length == 0)
-                    {
-                        return null;
-                    }
                     return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(time, 0))
                         .AddTicks((long)Math.Round(BitConverter.ToUInt32(time, 4) * (double)TimeSpan.TicksPerSecond / 300));
                 default:

@@ -42,7 +42,7 @@ namespace MiviVio.Tests
                 created = new Control();
                 created.CreateControl();
                 ready.Set();
-                // Kept here, instead of in Mono's exception dialog, which would block the tests.
+                // Not in Mono's exception dialog, which would block the tests.
                 Application.ThreadException += (s, e) => fault = e.Exception;
                 Application.Run();
             });
