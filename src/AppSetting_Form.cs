@@ -85,8 +85,8 @@ namespace MiviVio
                     // get display type from table in database
                     check_device_op = sdr["device_displaytype"].ToString();
                 }
-                con.Close();
             }
+            con.Close();
 
             // When device_datadisplayoption checks this button during Load, the stored value
             // already matches, so the comparison skips the write and the message. The literal must
@@ -135,8 +135,8 @@ namespace MiviVio
                     // get display type from table in database
                     check_device_op = sdr["device_displaytype"].ToString();
                 }
-                con.Close();
             }
+            con.Close();
             // This skips the write when Load checks this button from an already stored
             // "Automatically".
             if (passivedevice_data_radio.Checked && check_device_op != "Automatically")
@@ -373,8 +373,8 @@ namespace MiviVio
                     // get is autosave from table in database
                     check_autosave = sdr["is_autosave"].ToString();
                 }
-                con.Close();
             }
+            con.Close();
             if (radioButton_dataSaveAutoYes.Checked && check_autosave != "Yes")
             {
                 string dataset = radioButton_dataSaveAutoYes.Text;
@@ -419,8 +419,8 @@ namespace MiviVio
                     // get is autosave from table in database
                     check_autosave = sdr["is_autosave"].ToString();
                 }
-                con.Close();
             }
+            con.Close();
             if (radioButton_noNeedautoSave.Checked && check_autosave != "No")
             {
                 string dataset = radioButton_noNeedautoSave.Text;
@@ -465,8 +465,8 @@ namespace MiviVio
                     // get date time format from table in database
                     check_timestamp = sdr["dtm_type"].ToString();
                 }
-                con.Close();
             }
+            con.Close();
             // Empty text and an unchanged format both skip the write. The saved value is the full
             // item text, example included, which is the form datetime_setting compares against.
             if (combobox_selectedval != "" && combobox_selectedval != check_timestamp)

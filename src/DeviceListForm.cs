@@ -72,8 +72,8 @@ namespace MiviVio
                 {
                     deviceviewtype = sqr["device_displaytype"].ToString();
                 }
-                con.Close();
             }
+            con.Close();
 
             if (deviceviewtype == "Manually")
             {
@@ -362,8 +362,8 @@ namespace MiviVio
                         status = sqlr1["is_autosave"].ToString();
                     }
 
-                    con.Close();
                 }
+                con.Close();
 
                 if (status == "Yes")
                 {

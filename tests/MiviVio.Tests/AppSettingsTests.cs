@@ -85,6 +85,39 @@ namespace MiviVio.Tests
         }
 
         [Fact]
+        public void AChangeWithNoStoredRowLeavesTheFormWorking()
+        {
+            AppSetting_Form form = Open();
+            string[] tables = { "data_collect_active_passive", "set_csvautologsave", "dtm_setting" };
+            try
+            {
+                foreach (string table in tables)
+                {
+                    Db.Execute($"delete from {table}");
+                }
+                // Each handler reads its row first; with none, it must still close the shared connection.
+                UI.Start(() => UI.Get<RadioButton>(form, "passivedevice_data_radio").Checked = true);
+                UI.Start(() => UI.Get<RadioButton>(form, "device_datatype_actively_radio").Checked = true);
+                UI.Start(() => UI.Get<RadioButton>(form, "radioButton_dataSaveAutoYes").Checked = true);
+                UI.Start(() => UI.Get<RadioButton>(form, "radioButton_noNeedautoSave").Checked = true);
+                UI.Start(() => UI.Get<ComboBox>(form, "comboBox_timeformat").SelectedIndex = 2);
+                UI.Run(() => UI.Get<TextBox>(form, "textBox_freqninterval").Text = "5");
+                UI.Click(form, "button_freqnsave");
+                Assert.Equal("Data updated Successfully.", UI.Answer());
+                UI.Run(() => form.Close());
+            }
+            finally
+            {
+                object[] rows = { "Manually", "No", FirstFormat };
+                for (int i = 0; i < tables.Length; i++)
+                {
+                    Db.Execute($"insert into {tables[i]} values (1, @p0, null)", rows[i]);
+                }
+                Db.Setting("frequency_time", "freqn_time", 1);
+            }
+        }
+
+        [Fact]
         public void SettingsLeftAsStoredWriteNothing()
         {
             object[] Stamps() => new[] { "dtm_setting", "data_collect_active_passive", "set_csvautologsave" }.Select(t => Stored(t, "updated_at")).ToArray();
