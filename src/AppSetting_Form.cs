@@ -97,7 +97,7 @@ namespace MiviVio
                 com = new SqlCommand("sp_DataDisplayActiveOrPassive", con);
                 com.Connection = con;
                 com.CommandType = CommandType.StoredProcedure;
-                com.Parameters.AddWithValue("@id", '1');
+                com.Parameters.AddWithValue("@id", "1");
                 com.Parameters.AddWithValue("@device_displaytype", device_datatype_actively_radio_val);
                 DateTime date = DateTime.Now;
                 com.Parameters.AddWithValue("@updated_at", date);
@@ -145,7 +145,7 @@ namespace MiviVio
                 com = new SqlCommand("sp_DataDisplayActiveOrPassive", con);
                 com.Connection = con;
                 com.CommandType = CommandType.StoredProcedure;
-                com.Parameters.AddWithValue("@id", '1');
+                com.Parameters.AddWithValue("@id", "1");
                 com.Parameters.AddWithValue("@device_displaytype", passivedevice_data_radio_val);
                 DateTime date = DateTime.Now;
                 com.Parameters.AddWithValue("@updated_at", date);
@@ -381,7 +381,7 @@ namespace MiviVio
                 com = new SqlCommand("sp_setCSVisautoSave", con);
                 com.Connection = con;
                 com.CommandType = CommandType.StoredProcedure;
-                com.Parameters.AddWithValue("@id", '1');
+                com.Parameters.AddWithValue("@id", "1");
                 com.Parameters.AddWithValue("@is_autosave", dataset);
                 DateTime date = DateTime.Now;
                 com.Parameters.AddWithValue("@updated_at", date);
@@ -427,7 +427,7 @@ namespace MiviVio
                 com = new SqlCommand("sp_setCSVisautoSave", con);
                 com.Connection = con;
                 com.CommandType = CommandType.StoredProcedure;
-                com.Parameters.AddWithValue("@id", '1');
+                com.Parameters.AddWithValue("@id", "1");
                 com.Parameters.AddWithValue("@is_autosave", dataset);
                 DateTime date = DateTime.Now;
                 com.Parameters.AddWithValue("@updated_at", date);
@@ -474,7 +474,7 @@ namespace MiviVio
                 com = new SqlCommand("sp_dtm_update", con);
                 com.Connection = con;
                 com.CommandType = CommandType.StoredProcedure;
-                com.Parameters.AddWithValue("@id", '1');
+                com.Parameters.AddWithValue("@id", "1");
                 com.Parameters.AddWithValue("@dtm_type", combobox_selectedval);
                 DateTime date = DateTime.Now;
                 com.Parameters.AddWithValue("@updated_at", date);

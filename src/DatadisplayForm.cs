@@ -247,7 +247,7 @@ namespace MiviVio
              req.Method = "POST";
              req.Credentials = new NetworkCredential(user_name, passwd);
              req.UserAgent = "Mozilla/5.0 (compatible; MSIE 9.0; Windows NT 7.1; Trident/5.0)";
-             req.Accept = "/";
+             req.Accept = "*/*";
              byte[] data = Encoding.UTF8.GetBytes(postData);
              req.ContentType = "application/x-www-form-urlencoded";
              // ContentLength counts UTF-8 bytes, not characters; "é" is one character but two

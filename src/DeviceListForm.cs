@@ -784,7 +784,7 @@ namespace MiviVio
                 string mac_add = jObj["mac_address"].ToString();
                 string tbx_h1 = jObj["hour_meter"][0]["value"].ToString();
                 string state_meter01 = "No Data Found";
-                if (jObj["hour_meter"][0]["status"].ToString() == "S")
+                if (jObj["hour_meter"][0]["status"].ToString() == "S" || jObj["hour_meter"][0]["status"].ToString() == "s")
                 {
                     state_meter01 = "Stopped";
                 }
@@ -1105,7 +1105,7 @@ namespace MiviVio
                 httpWebRequestt.Credentials = new NetworkCredential(user_name, passwd);
                 httpWebRequestt.UserAgent = "Mozilla/5.0 (compatible; MSIE 9.0; Windows NT 7.1; Trident/5.0)";
 
-                httpWebRequestt.Accept = "/";
+                httpWebRequestt.Accept = "*/*";
 
                 byte[] data = Encoding.UTF8.GetBytes(postData);
                 httpWebRequestt.ContentType = "application/x-www-form-urlencoded";

@@ -199,7 +199,7 @@ namespace MiviVio
                 request.UserAgent = @"Mozilla/5.0 (compatible; MSIE 9.0; Windows NT 7.1; Trident/5.0)";
 
                 //accept any files
-                request.Accept = "/";
+                request.Accept = "*/*";
 
                 //Add post data and encode it into UTF-8.   
                 byte[] byteArray = Encoding.UTF8.GetBytes(postData);
@@ -271,7 +271,7 @@ namespace MiviVio
             request.UserAgent = @"Mozilla/5.0 (compatible; MSIE 9.0; Windows NT 7.1; Trident/5.0)";
 
             //accept any files
-            request.Accept = "/";
+            request.Accept = "*/*";
 
             //State that default network credentials of the user are to be sent with the http request
             request.UseDefaultCredentials = true;
@@ -400,7 +400,7 @@ namespace MiviVio
                 cmd.Parameters.AddWithValue("@port_no", post_no);
                 cmd.Parameters.AddWithValue("@usrnm", usrnm);
                 cmd.Parameters.AddWithValue("@pswd", pswd);
-                cmd.Parameters.AddWithValue("@devicestatus", '1');
+                cmd.Parameters.AddWithValue("@devicestatus", "1");
                 // Local machine time, not UTC.
                 DateTime dtn = DateTime.Now;
                 cmd.Parameters.AddWithValue("@updated_at", dtn);

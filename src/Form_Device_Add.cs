@@ -98,7 +98,7 @@ namespace MiviVio
                 cmd.Parameters.AddWithValue("@port_no", post_no);
                 cmd.Parameters.AddWithValue("@usrnm", usrnm);
                 cmd.Parameters.AddWithValue("@pswd", pswd);
-                cmd.Parameters.AddWithValue("@devicestatus", '1');
+                cmd.Parameters.AddWithValue("@devicestatus", "1");
                 DateTime dtn = DateTime.Now;
                 cmd.Parameters.AddWithValue("@created_at", dtn);
                 cmd.Parameters.AddWithValue("@mqtt_topic", topic);

@@ -810,7 +810,7 @@ namespace MiviVio
 
                 String meter1_hours = jObj["hour_meter"][0]["value"].ToString();
                 String meter1_state = "No Data Found";
-                if (jObj["hour_meter"][0]["status"].ToString() == "s")
+                if (jObj["hour_meter"][0]["status"].ToString() == "s" || jObj["hour_meter"][0]["status"].ToString() == "S")
                 {
                     meter1_state = "Stopped";
                 }
@@ -1297,7 +1297,7 @@ namespace MiviVio
 
                     _httpRequest.Credentials = new NetworkCredential(user_name, passwd);
                     _httpRequest.UserAgent = "Mozilla/5.0 (compatible; MSIE 9.0; Windows NT 7.1; Trident/5.0)";
-                    _httpRequest.Accept = "/";
+                    _httpRequest.Accept = "*/*";
 
 
                     byte[] byteArray = Encoding.UTF8.GetBytes(postData);
