@@ -39,6 +39,11 @@ namespace MiviVio
         /// </summary>
         UdpClient udpClient = new UdpClient(30315);
         String data = "";
+        /// <summary>
+        /// Set once the receive loop has started: it re-arms itself, so Refresh starts no second
+        /// loop beside it.
+        /// </summary>
+        bool listening;
 
         private void button3_Click(object sender, EventArgs e)
         {
@@ -62,6 +67,8 @@ namespace MiviVio
         {
             // The hidden form is closed when the new one closes, so both leave together.
             this.Hide();
+            // This form gives up port 30315 for the new one to bind.
+            udpClient.Close();
             System.Windows.Forms.Form form1 = new MiviVio.DatadisplayForm();
             form1.Closed += (s, args) => this.Close();
             form1.Show();
@@ -81,7 +88,11 @@ namespace MiviVio
                 progressBar_data_display.Style = ProgressBarStyle.Marquee;
                 label_data_display_updating.Visible = true;
                 // Any exception from starting the receive is only shown in a message box.
-                udpClient.BeginReceive(recv, null);
+                if (!listening)
+                {
+                    udpClient.BeginReceive(recv, null);
+                    listening = true;
+                }
             }
             catch (Exception ex)
             {
@@ -114,78 +125,101 @@ namespace MiviVio
 
             // Grid and progress-bar access must happen on the UI thread, hence the marshalled
             // delegate.
-            Invoke(new MethodInvoker(() => {
-               progressBar_data_display.Visible = true;
-               progressBar_data_display.Style = ProgressBarStyle.Marquee;
-               label_data_display_updating.Visible = true;
+            try
+            {
+                Invoke(new MethodInvoker(() => {
+                   progressBar_data_display.Visible = true;
+                   progressBar_data_display.Style = ProgressBarStyle.Marquee;
+                   label_data_display_updating.Visible = true;
 
-                ip_address = RemoteIp.Address.ToString();
-                string port_no_id = RemoteIp.Port.ToString();
-                string port_number = ip_address + ":" + port_no_id;
-                String[] substrings = data.Split('\n');
-                // A datagram is a newline-separated list of at least nine fields; shorter ones are
-                // dropped without touching the grid or the progress indicator.
-                if (substrings.Length < 9)
-                {
-                    return;
-                }
-                hostname = substrings[0].Trim();
-                String port_no_1 = "";
-                if (substrings[7] != null)
-                {
-                    string sub_string = substrings[7];
-                    // Field 7 carries the port after a colon, e.g. "x:5000" gives "5000"; without
-                    // a colon the port column stays empty.
-                    if (sub_string.Contains(":"))
+                    ip_address = RemoteIp.Address.ToString();
+                    string port_no_id = RemoteIp.Port.ToString();
+                    string port_number = ip_address + ":" + port_no_id;
+                    String[] substrings = data.Split('\n');
+                    // A datagram is a newline-separated list of at least nine fields; shorter ones are
+                    // dropped without touching the grid or the progress indicator.
+                    if (substrings.Length < 9)
                     {
-                        String[] piece = sub_string.Split(':');
-                        port_no_1 = piece[1];
-                        port_number = ip_address + ":" + port_no_1;
+                        return;
+                    }
+                    hostname = substrings[0].Trim();
+                    String port_no_1 = "";
+                    if (substrings[7] != null)
+                    {
+                        string sub_string = substrings[7];
+                        // Field 7 carries the port after a colon, e.g. "x:5000" gives "5000"; without
+                        // a colon the port column stays empty.
+                        if (sub_string.Contains(":"))
+                        {
+                            String[] piece = sub_string.Split(':');
+                            port_no_1 = piece[1];
+                            port_number = ip_address + ":" + port_no_1;
+                        }
+                        else
+                        {
+                            port_number = ip_address;
+                        }
                     }
                     else
                     {
                         port_number = ip_address;
                     }
-                }
-                else
-                {
-                    port_number = ip_address;
-                }
 
-                mac_address = substrings[8];
+                    mac_address = substrings[8];
 
-                bool flag = false;
+                    bool flag = false;
 
 
-                // The sender IP is the row key, so a device that changes its source port still
-                // updates the same row.
-                string data_id = ip_address;
-                // Field 1 fills the "Time & Date" column; commas become '-' so the CSV export
-                // keeps one value per column.
-                string hostname_var = substrings[1].Replace(",", "-");
-                string mac_var = substrings[8].Trim();
-                string meter1_hrs = substrings[2].Trim();
-                string meter2_hrs = substrings[3].Trim();
-                string input_state = substrings[4].Trim();
-                string relay_state = substrings[5].Trim();
-                string vlt_temp_state = substrings[6].Trim();
-                // A copy of the rows: the update below removes and adds rows, which Mono's row
-                // enumerator does not allow.
-                foreach (DataGridViewRow row in dataGridView_data_display.Rows.Cast<DataGridViewRow>().ToList())
-                {
-                    object valueCell = row.Cells[0].Value;
-
-                    if (valueCell != null && valueCell.ToString() == data_id)
+                    // The sender IP is the row key, so a device that changes its source port still
+                    // updates the same row.
+                    string data_id = ip_address;
+                    // Field 1 fills the "Time & Date" column; commas become '-' so the CSV export
+                    // keeps one value per column.
+                    string hostname_var = substrings[1].Replace(",", "-");
+                    string mac_var = substrings[8].Trim();
+                    string meter1_hrs = substrings[2].Trim();
+                    string meter2_hrs = substrings[3].Trim();
+                    string input_state = substrings[4].Trim();
+                    string relay_state = substrings[5].Trim();
+                    string vlt_temp_state = substrings[6].Trim();
+                    // A copy of the rows: the update below removes and adds rows, which Mono's row
+                    // enumerator does not allow.
+                    foreach (DataGridViewRow row in dataGridView_data_display.Rows.Cast<DataGridViewRow>().ToList())
                     {
-                        progressBar_data_display.Visible = false;
-                        label_data_display_updating.Visible = false;
+                        object valueCell = row.Cells[0].Value;
+
+                        if (valueCell != null && valueCell.ToString() == data_id)
+                        {
+                            progressBar_data_display.Visible = false;
+                            label_data_display_updating.Visible = false;
                        
-                        // Field 0 is trimmed when written to the cell below.
-                        hostname = substrings[0];
-                        flag = true;
-                        // Removing and re-adding moves the updated device to the bottom of the
-                        // grid.
-                        dataGridView_data_display.Rows.Remove(row);
+                            // Field 0 is trimmed when written to the cell below.
+                            hostname = substrings[0];
+                            flag = true;
+                            // Removing and re-adding moves the updated device to the bottom of the
+                            // grid.
+                            dataGridView_data_display.Rows.Remove(row);
+                            int n = dataGridView_data_display.Rows.Add();
+                            dataGridView_data_display.Rows[n].Cells[0].Value = data_id.Trim();
+                            dataGridView_data_display.Rows[n].Cells[1].Value = hostname.Trim();
+                            dataGridView_data_display.Rows[n].Cells[2].Value = hostname_var.Trim();
+                            dataGridView_data_display.Rows[n].Cells[3].Value = mac_var.Trim();
+                            dataGridView_data_display.Rows[n].Cells[4].Value = meter1_hrs.Trim();
+                            dataGridView_data_display.Rows[n].Cells[5].Value = meter2_hrs.Trim();
+                            dataGridView_data_display.Rows[n].Cells[6].Value = input_state.Trim();
+                            dataGridView_data_display.Rows[n].Cells[7].Value = relay_state.Trim();
+                            dataGridView_data_display.Rows[n].Cells[8].Value = vlt_temp_state.Trim();
+                            dataGridView_data_display.Rows[n].Cells[9].Value = port_no_1.Trim();
+                        }
+
+                    }
+
+                    if (!flag)
+                    {
+                        progressBar_data_display.Visible = true;
+                        label_data_display_updating.Visible = true;
+                        // Every row gets all ten cells set here or in the update branch, so no cell
+                        // Value is null when exported.
                         int n = dataGridView_data_display.Rows.Add();
                         dataGridView_data_display.Rows[n].Cells[0].Value = data_id.Trim();
                         dataGridView_data_display.Rows[n].Cells[1].Value = hostname.Trim();
@@ -197,38 +231,23 @@ namespace MiviVio
                         dataGridView_data_display.Rows[n].Cells[7].Value = relay_state.Trim();
                         dataGridView_data_display.Rows[n].Cells[8].Value = vlt_temp_state.Trim();
                         dataGridView_data_display.Rows[n].Cells[9].Value = port_no_1.Trim();
+                        progressBar_data_display.Visible = false;
+                        // Invoke blocks until the grid update finishes, so the next receive is only
+                        // armed after this datagram is fully handled and only one receive is
+                        // outstanding from this loop.
+                        label_data_display_updating.Visible = false;
                     }
 
-                }
 
-                if (!flag)
-                {
-                    progressBar_data_display.Visible = true;
-                    label_data_display_updating.Visible = true;
-                    // Every row gets all ten cells set here or in the update branch, so no cell
-                    // Value is null when exported.
-                    int n = dataGridView_data_display.Rows.Add();
-                    dataGridView_data_display.Rows[n].Cells[0].Value = data_id.Trim();
-                    dataGridView_data_display.Rows[n].Cells[1].Value = hostname.Trim();
-                    dataGridView_data_display.Rows[n].Cells[2].Value = hostname_var.Trim();
-                    dataGridView_data_display.Rows[n].Cells[3].Value = mac_var.Trim();
-                    dataGridView_data_display.Rows[n].Cells[4].Value = meter1_hrs.Trim();
-                    dataGridView_data_display.Rows[n].Cells[5].Value = meter2_hrs.Trim();
-                    dataGridView_data_display.Rows[n].Cells[6].Value = input_state.Trim();
-                    dataGridView_data_display.Rows[n].Cells[7].Value = relay_state.Trim();
-                    dataGridView_data_display.Rows[n].Cells[8].Value = vlt_temp_state.Trim();
-                    dataGridView_data_display.Rows[n].Cells[9].Value = port_no_1.Trim();
-                    progressBar_data_display.Visible = false;
-                    // Invoke blocks until the grid update finishes, so the next receive is only
-                    // armed after this datagram is fully handled and only one receive is
-                    // outstanding from this loop.
-                    label_data_display_updating.Visible = false;
-                }
-
-
-            }));
+                }));
            
-            udpClient.BeginReceive(recv, null);
+                udpClient.BeginReceive(recv, null);
+            }
+            catch (InvalidOperationException) when (IsDisposed || Disposing)
+            {
+                // The window was closed while this datagram was handled: no invoke and no new
+                // receive.
+            }
 
             
         }

@@ -82,6 +82,11 @@ namespace MiviVio
             }
             else
             {
+                // Port 30315 takes one display: an open one is closed before the new one binds it.
+                foreach (DatadisplayForm open in Application.OpenForms.OfType<DatadisplayForm>().ToList())
+                {
+                    open.Close();
+                }
                 DatadisplayForm udpdatadisply = new DatadisplayForm();
                 udpdatadisply.Show();
             }

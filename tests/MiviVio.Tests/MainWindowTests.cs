@@ -174,7 +174,11 @@ namespace MiviVio.Tests
 
             Db.Setting("data_collect_active_passive", "device_displaytype", "Automatically");
             UI.Click(main, "button4");
-            UI.Run(UI.Find<DatadisplayForm>().Close);
+            DatadisplayForm first = UI.Find<DatadisplayForm>();
+            // Clicked again while it is open: the new display takes port 30315, and the first one closes.
+            UI.Click(main, "button4");
+            UI.Run(UI.Find<DatadisplayForm>(first).Close);
+            UI.WaitUntil(() => first.IsDisposed);
             Db.Setting("data_collect_active_passive", "device_displaytype", "Manually");
         }
 

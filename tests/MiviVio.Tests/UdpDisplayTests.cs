@@ -115,7 +115,17 @@ namespace MiviVio.Tests
             });
             Send("127.0.0.1", Datagram("Pump", "77.00"));
             UI.WaitUntil(() => Shows(form, 4, "77.00"));
-            UI.Run(() => form.Close());
+
+            // Still one receive loop: two datagrams that wait together each show under their sender.
+            UI.Start(() => System.Threading.Thread.Sleep(1000));
+            Send("127.0.0.1", Datagram("Pump", "78.00"));
+            Send("127.0.0.2", Datagram("Fan", "5.00"));
+            UI.WaitUntil(() => Shows(form, 4, "5.00") && Shows(form, 4, "78.00"));
+            UI.Run(() =>
+            {
+                Assert.Equal("Pump", Grid(form).Rows.Cast<DataGridViewRow>().Single(r => "127.0.0.1".Equals(r.Cells[0].Value)).Cells[1].Value);
+                form.Close();
+            });
         }
 
         [Fact]
