@@ -17,5 +17,6 @@ PORT=14330 DB=$(mktemp -d)/test.db
 devices=stubs/Devices/bin/Debug/net10.0/Devices.dll
 dotnet $devices http 18080 Meter-HTTP > /dev/null &
 dotnet $devices telnet 18023 Meter-Telnet > /dev/null &
+dotnet $devices telnet 18024 Meter-Telnet2 > /dev/null &
 dotnet $devices mqtt 127.0.0.1 test/meter Meter-MQTT > /dev/null &
 xvfb-run -a -s "-screen 0 1920x1080x24" dotnet test tests/MiviVio.Tests "$@" < /dev/null

@@ -495,142 +495,150 @@ namespace MiviVio
                                             string temp_values = "No Data Found";
                                             string max_gauge = "No Data Found";
 
-                                            if (Portnum != "")
+                                            try
                                             {
-                                                string state_time_url = url + "/p/hours_stat.xml";
-                                                String state_timejsonResponse = webPostMethod(devicename, param, state_time_url, usrname, passwrd);
-
-                                                state_date = state_timejsonResponse.ToString();
-                                                string stres1 = state_timejsonResponse;
-                                                state_date = stres1.ToString();
-
-                                                string stres2 = state_timejsonResponse;
-                                                state_dstatus = stres2.ToString();
-
-                                                string hmacres1 = state_timejsonResponse;
-                                                hoursMac_dHour1 = hmacres1.ToString();
-
-                                                string hmacres2 = state_timejsonResponse;
-                                                hoursMac_dHour2 = hmacres2.ToString();
-
-                                                string hmacres3 = state_timejsonResponse;
-                                                hoursMac_macAddress = hmacres3.ToString();
-
-                                                if (state_date != "")
+                                                if (Portnum != "")
                                                 {
-                                                    XDocument xd = XDocument.Parse(state_date);
-                                                    string strValue = "";
+                                                    string state_time_url = url + "/p/hours_stat.xml";
+                                                    String state_timejsonResponse = webPostMethod(devicename, param, state_time_url, usrname, passwrd);
 
-                                                    foreach (var element in xd.Descendants("date"))
+                                                    state_date = state_timejsonResponse.ToString();
+                                                    string stres1 = state_timejsonResponse;
+                                                    state_date = stres1.ToString();
+
+                                                    string stres2 = state_timejsonResponse;
+                                                    state_dstatus = stres2.ToString();
+
+                                                    string hmacres1 = state_timejsonResponse;
+                                                    hoursMac_dHour1 = hmacres1.ToString();
+
+                                                    string hmacres2 = state_timejsonResponse;
+                                                    hoursMac_dHour2 = hmacres2.ToString();
+
+                                                    string hmacres3 = state_timejsonResponse;
+                                                    hoursMac_macAddress = hmacres3.ToString();
+
+                                                    if (state_date != "")
                                                     {
-                                                        strValue = (string)element;
+                                                        XDocument xd = XDocument.Parse(state_date);
+                                                        string strValue = "";
+
+                                                        foreach (var element in xd.Descendants("date"))
+                                                        {
+                                                            strValue = (string)element;
+                                                        }
+
+                                                        XDocument xd1 = XDocument.Parse(state_dstatus);
+                                                        string strValue1 = "";
+
+                                                        foreach (var element1 in xd1.Descendants("stateTime"))
+                                                        {
+                                                            strValue1 = (string)element1;
+                                                        }
+
+                                                        string[] state_time_split = strValue1.Split(',');
+
+                                                        sdate = strValue.ToString() + " " + state_time_split[3];
+                                                        sdate = sdate.Replace("am", "").Replace("pm", "");
+                                                        sdate = Convert.ToDateTime(sdate).ToString(outer_dtm_set);
+                                                        sdate = sdate.Replace(",", " ");
                                                     }
 
-                                                    XDocument xd1 = XDocument.Parse(state_dstatus);
-                                                    string strValue1 = "";
-
-                                                    foreach (var element1 in xd1.Descendants("stateTime"))
+                                                    if (hoursMac_dHour1 != "")
                                                     {
-                                                        strValue1 = (string)element1;
+                                                        XDocument xd = XDocument.Parse(hoursMac_dHour1);
+                                                        string strValue2 = "";
+
+                                                        foreach (var element2 in xd.Descendants("hours_mac"))
+                                                        {
+                                                            strValue2 = (string)element2;
+                                                        }
+
+
+                                                        string[] hours_mac_split = strValue2.Split('|');
+
+                                                        hours_macAddr = hours_mac_split[0];
+                                                        hours_dHour1 = hours_mac_split[1] + " | " + hours_mac_split[2];
+                                                        sdstatus = hours_mac_split[3];
+                                                        hours_dHour2 = hours_mac_split[4] + " | " + hours_mac_split[5];
+                                                        sdstatus2 = hours_mac_split[6];
                                                     }
 
-                                                    string[] state_time_split = strValue1.Split(',');
+                                                    if (hoursMac_dHour2 != "")
+                                                    {
+                                                        XDocument xd1 = XDocument.Parse(hoursMac_dHour2);
 
-                                                    sdate = strValue.ToString() + " " + state_time_split[3];
-                                                    sdate = sdate.Replace("am", "").Replace("pm", "");
-                                                    sdate = Convert.ToDateTime(sdate).ToString(outer_dtm_set);
-                                                    sdate = sdate.Replace(",", " ");
+                                                        string ddata = "";
+
+                                                        foreach (var element in xd1.Descendants("ddata"))
+                                                        {
+                                                            ddata = (string)element;
+                                                        }
+
+                                                        string[] ddata_split = ddata.Split('|');
+                                                        ddatadin1 = ddata_split[0];
+                                                        ddatadin2 = ddata_split[1];
+                                                        ddatadin3 = ddata_split[2];
+                                                        ddatadin4 = ddata_split[3];
+                                                    }
+
+                                                    if (hoursMac_dHour2 != "")
+                                                    {
+                                                        XDocument xd1 = XDocument.Parse(hoursMac_dHour2);
+
+                                                        string adata = "";
+
+                                                        foreach (var element1 in xd1.Descendants("adata"))
+                                                        {
+                                                            adata = (string)element1;
+                                                        }
+
+                                                        string[] adata_split = adata.Split('|');
+                                                        adataain1 = adata_split[0];
+                                                        adataain2 = adata_split[1];
+                                                        adataain3 = adata_split[2];
+                                                        adataain4 = adata_split[3];
+                                                    }
+
+                                                    if (hoursMac_macAddress != "")
+                                                    {
+                                                        XDocument xd1 = XDocument.Parse(hoursMac_macAddress);
+
+                                                        string state = "";
+
+                                                        foreach (var element2 in xd1.Descendants("state"))
+                                                        {
+                                                            state = (string)element2;
+                                                        }
+
+                                                        temp_values = state.Replace(",", "|");
+                                                    }
+
+                                                    if (state_date != "")
+                                                    {
+                                                        XDocument xd2 = XDocument.Parse(state_date);
+
+                                                        foreach (var element1 in xd2.Descendants("volts"))
+                                                        {
+                                                            volt_values = (string)element1;
+                                                        }
+                                                    }
+
+                                                    if (state_date != "")
+                                                    {
+                                                        XDocument xd3 = XDocument.Parse(state_date);
+
+                                                        foreach (var element2 in xd3.Descendants("temperature"))
+                                                        {
+                                                            vdatvalues = (string)element2;
+                                                        }
+                                                    }
                                                 }
-
-                                                if (hoursMac_dHour1 != "")
-                                                {
-                                                    XDocument xd = XDocument.Parse(hoursMac_dHour1);
-                                                    string strValue2 = "";
-
-                                                    foreach (var element2 in xd.Descendants("hours_mac"))
-                                                    {
-                                                        strValue2 = (string)element2;
-                                                    }
-
-
-                                                    string[] hours_mac_split = strValue2.Split('|');
-
-                                                    hours_macAddr = hours_mac_split[0];
-                                                    hours_dHour1 = hours_mac_split[1] + " | " + hours_mac_split[2];
-                                                    sdstatus = hours_mac_split[3];
-                                                    hours_dHour2 = hours_mac_split[4] + " | " + hours_mac_split[5];
-                                                    sdstatus2 = hours_mac_split[6];
-                                                }
-
-                                                if (hoursMac_dHour2 != "")
-                                                {
-                                                    XDocument xd1 = XDocument.Parse(hoursMac_dHour2);
-
-                                                    string ddata = "";
-
-                                                    foreach (var element in xd1.Descendants("ddata"))
-                                                    {
-                                                        ddata = (string)element;
-                                                    }
-
-                                                    string[] ddata_split = ddata.Split('|');
-                                                    ddatadin1 = ddata_split[0];
-                                                    ddatadin2 = ddata_split[1];
-                                                    ddatadin3 = ddata_split[2];
-                                                    ddatadin4 = ddata_split[3];
-                                                }
-
-                                                if (hoursMac_dHour2 != "")
-                                                {
-                                                    XDocument xd1 = XDocument.Parse(hoursMac_dHour2);
-
-                                                    string adata = "";
-
-                                                    foreach (var element1 in xd1.Descendants("adata"))
-                                                    {
-                                                        adata = (string)element1;
-                                                    }
-
-                                                    string[] adata_split = adata.Split('|');
-                                                    adataain1 = adata_split[0];
-                                                    adataain2 = adata_split[1];
-                                                    adataain3 = adata_split[2];
-                                                    adataain4 = adata_split[3];
-                                                }
-
-                                                if (hoursMac_macAddress != "")
-                                                {
-                                                    XDocument xd1 = XDocument.Parse(hoursMac_macAddress);
-
-                                                    string state = "";
-
-                                                    foreach (var element2 in xd1.Descendants("state"))
-                                                    {
-                                                        state = (string)element2;
-                                                    }
-
-                                                    temp_values = state.Replace(",", "|");
-                                                }
-
-                                                if (state_date != "")
-                                                {
-                                                    XDocument xd2 = XDocument.Parse(state_date);
-
-                                                    foreach (var element1 in xd2.Descendants("volts"))
-                                                    {
-                                                        volt_values = (string)element1;
-                                                    }
-                                                }
-
-                                                if (state_date != "")
-                                                {
-                                                    XDocument xd3 = XDocument.Parse(state_date);
-
-                                                    foreach (var element2 in xd3.Descendants("temperature"))
-                                                    {
-                                                        vdatvalues = (string)element2;
-                                                    }
-                                                }
+                                            }
+                                            catch
+                                            {
+                                                // A reply that is not the XML expected leaves "No Data Found" in
+                                                // what it did not fill, and the pass goes on to the next device.
                                             }
 
 
@@ -882,12 +890,12 @@ namespace MiviVio
         private void SelectDataFromWifiHourMeterByREST(string ip, string portno, string passwd)
         {
             password = passwd;
-            int bport = int.Parse(portno);
             try
             {
+                int bport = int.Parse(portno);
                 tcpclient = new TcpClient(ip, bport);
             }
-            catch (SocketException)
+            catch (Exception e) when (e is SocketException || e is FormatException)
             {
                 return;
             }
@@ -895,6 +903,8 @@ namespace MiviVio
             networkStream = tcpclient.GetStream();
             readWriteThread = new Thread(readWrite);
             readWriteThread.Start();
+            // The reader uses the fields above, so the next device waits until it is done.
+            readWriteThread.Join();
         }
 
         private void readWrite()
@@ -921,7 +931,8 @@ namespace MiviVio
                 write(str + "report");
                 inputLine = read();
                 string finaldataaa = "";
-                while (true)
+                // An empty read is the device closing the connection before the end marker.
+                while (inputLine != "")
                 {
                     Console.WriteLine(inputLine);
                     str = Console.ReadLine();
@@ -946,7 +957,9 @@ namespace MiviVio
                 tcpclient.Close();
             }
             catch
-            { }
+            {
+                tcpclient.Close();
+            }
         }
 
         public void write(string message)

@@ -297,189 +297,197 @@ namespace MiviVio
                                 bool entryFound = false;
 
 
-                                if (port_no != "")
+                                try
                                 {
-                                    String URL1 = url_patteren + "/p/hours_stat.xml";
-                                    String hour_meter_data = webPostMethod(device_name,postData, URL1, user_name, passwd);
-                                    date_volt = hour_meter_data.ToString();
-
-                                    String data_date_volt = hour_meter_data;
-                                    date_volt = data_date_volt.ToString();
-
-                                    String data_state_time = hour_meter_data;
-                                    state_time = data_state_time.ToString();
-
-                                    String data_hours_mac = hour_meter_data;
-                                    hours_mac = data_hours_mac.ToString();
-
-
-                                    String data_analog_digi = hour_meter_data;
-                                    analog_digi = data_analog_digi.ToString();
-
-                                    String data_rely_status = hour_meter_data;
-                                    rely_status = data_rely_status.ToString();
-
-
-
-                                    if (date_volt != "")
+                                    if (port_no != "")
                                     {
+                                        String URL1 = url_patteren + "/p/hours_stat.xml";
+                                        String hour_meter_data = webPostMethod(device_name,postData, URL1, user_name, passwd);
+                                        date_volt = hour_meter_data.ToString();
+
+                                        String data_date_volt = hour_meter_data;
+                                        date_volt = data_date_volt.ToString();
+
+                                        String data_state_time = hour_meter_data;
+                                        state_time = data_state_time.ToString();
+
+                                        String data_hours_mac = hour_meter_data;
+                                        hours_mac = data_hours_mac.ToString();
+
+
+                                        String data_analog_digi = hour_meter_data;
+                                        analog_digi = data_analog_digi.ToString();
+
+                                        String data_rely_status = hour_meter_data;
+                                        rely_status = data_rely_status.ToString();
 
 
 
-                                        XDocument doc = XDocument.Parse(date_volt);
-                                        String cur_date = "";
-
-                                        foreach (XElement hashElement in doc.Descendants("date"))
+                                        if (date_volt != "")
                                         {
-                                            cur_date = (string)hashElement;
 
-                                        }
 
-                                        if (state_time != "")
-                                        {
-                                            XDocument doc2 = XDocument.Parse(state_time);
-                                            String cur_time = "";
 
-                                            foreach (XElement hashElement in doc2.Descendants("stateTime"))
+                                            XDocument doc = XDocument.Parse(date_volt);
+                                            String cur_date = "";
+
+                                            foreach (XElement hashElement in doc.Descendants("date"))
                                             {
-                                                cur_time = (string)hashElement;
+                                                cur_date = (string)hashElement;
+
                                             }
 
-                                            String[] statetime_arr = cur_time.Split(',');
+                                            if (state_time != "")
+                                            {
+                                                XDocument doc2 = XDocument.Parse(state_time);
+                                                String cur_time = "";
 
-                                            time_date = cur_date.ToString() + ' ' + statetime_arr[3];
+                                                foreach (XElement hashElement in doc2.Descendants("stateTime"))
+                                                {
+                                                    cur_time = (string)hashElement;
+                                                }
 
-                                        }
-                                        else
-                                        {
-                                            time_date = cur_date.ToString();
-                                        }
+                                                String[] statetime_arr = cur_time.Split(',');
+
+                                                time_date = cur_date.ToString() + ' ' + statetime_arr[3];
+
+                                            }
+                                            else
+                                            {
+                                                time_date = cur_date.ToString();
+                                            }
 
 
-                                        time_date = time_date.Replace("am", "").Replace("pm", "");
+                                            time_date = time_date.Replace("am", "").Replace("pm", "");
 
 
 
-                                        time_date = Convert.ToDateTime(time_date).ToString(dtmset_val);
+                                            time_date = Convert.ToDateTime(time_date).ToString(dtmset_val);
 
                                        
 
-                                        time_date = time_date.Replace(",", " ");
-
-                                    }
-
-                                    if (hours_mac != "")
-                                    {
-
-
-                                        XDocument doc3 = XDocument.Parse(hours_mac);
-                                        String device_mac = "";
-
-                                        foreach (XElement hashElement in doc3.Descendants("hours_mac"))
-                                        {
-                                            device_mac = (string)hashElement;
+                                            time_date = time_date.Replace(",", " ");
 
                                         }
 
-                                        String[] devicemac_arr = device_mac.Split('|');
+                                        if (hours_mac != "")
+                                        {
 
-                                        mac_addr = devicemac_arr[0];
-                                        meter1_hours = devicemac_arr[1] + " | " + devicemac_arr[2];
-                                        meter1_state = devicemac_arr[3];
-                                        meter2_hour = devicemac_arr[4] + " | " + devicemac_arr[5];
-                                        meter2_state = devicemac_arr[6];
-                                    }
+
+                                            XDocument doc3 = XDocument.Parse(hours_mac);
+                                            String device_mac = "";
+
+                                            foreach (XElement hashElement in doc3.Descendants("hours_mac"))
+                                            {
+                                                device_mac = (string)hashElement;
+
+                                            }
+
+                                            String[] devicemac_arr = device_mac.Split('|');
+
+                                            mac_addr = devicemac_arr[0];
+                                            meter1_hours = devicemac_arr[1] + " | " + devicemac_arr[2];
+                                            meter1_state = devicemac_arr[3];
+                                            meter2_hour = devicemac_arr[4] + " | " + devicemac_arr[5];
+                                            meter2_state = devicemac_arr[6];
+                                        }
 
 
 
                                   
 
-                                    //DIN 1234 values
-                                    if (analog_digi != "")
-                                    {
-
-                                        XDocument doc6 = XDocument.Parse(analog_digi);
-                                        String DIN_data = "";
-
-                                        foreach (XElement hashElement in doc6.Descendants("ddata"))
+                                        //DIN 1234 values
+                                        if (analog_digi != "")
                                         {
-                                            DIN_data = (string)hashElement;
+
+                                            XDocument doc6 = XDocument.Parse(analog_digi);
+                                            String DIN_data = "";
+
+                                            foreach (XElement hashElement in doc6.Descendants("ddata"))
+                                            {
+                                                DIN_data = (string)hashElement;
+
+                                            }
+
+                                            String[] DIN_value_arr = DIN_data.Split('|');
+
+                                            DIN1_value = DIN_value_arr[0];
+                                            DIN2_value = DIN_value_arr[1];
+                                            DIN3_value = DIN_value_arr[2];
+                                            DIN4_value = DIN_value_arr[3];
+                                        }
+
+                                        //AIN 1234 values
+                                        if (analog_digi != "")
+                                        {
+
+                                            XDocument doc7 = XDocument.Parse(analog_digi);
+                                            String AIN_data = "";
+
+                                            foreach (XElement hashElement in doc7.Descendants("adata"))
+                                            {
+                                                AIN_data = (string)hashElement;
+                                            }
+
+                                            String[] AIN_value_arr = AIN_data.Split('|');
+
+                                            AIN1_value = AIN_value_arr[0];
+                                            AIN2_value = AIN_value_arr[1];
+                                            AIN3_value = AIN_value_arr[2];
+                                            AIN4_value = AIN_value_arr[3];
+                                        }
+
+                                        //Relay Status values
+                                        if (rely_status != "")
+                                        {
+
+                                            XDocument doc8 = XDocument.Parse(rely_status);
+                                            String relay_sts_data = "";
+
+                                            foreach (XElement hashElement in doc8.Descendants("state"))
+                                            {
+                                                relay_sts_data = (string)hashElement;
+                                            }
+
+
+                                            relay_status = relay_sts_data.Replace(",", "|");
 
                                         }
 
-                                        String[] DIN_value_arr = DIN_data.Split('|');
-
-                                        DIN1_value = DIN_value_arr[0];
-                                        DIN2_value = DIN_value_arr[1];
-                                        DIN3_value = DIN_value_arr[2];
-                                        DIN4_value = DIN_value_arr[3];
-                                    }
-
-                                    //AIN 1234 values
-                                    if (analog_digi != "")
-                                    {
-
-                                        XDocument doc7 = XDocument.Parse(analog_digi);
-                                        String AIN_data = "";
-
-                                        foreach (XElement hashElement in doc7.Descendants("adata"))
-                                        {
-                                            AIN_data = (string)hashElement;
-                                        }
-
-                                        String[] AIN_value_arr = AIN_data.Split('|');
-
-                                        AIN1_value = AIN_value_arr[0];
-                                        AIN2_value = AIN_value_arr[1];
-                                        AIN3_value = AIN_value_arr[2];
-                                        AIN4_value = AIN_value_arr[3];
-                                    }
-
-                                    //Relay Status values
-                                    if (rely_status != "")
-                                    {
-
-                                        XDocument doc8 = XDocument.Parse(rely_status);
-                                        String relay_sts_data = "";
-
-                                        foreach (XElement hashElement in doc8.Descendants("state"))
-                                        {
-                                            relay_sts_data = (string)hashElement;
-                                        }
-
-
-                                        relay_status = relay_sts_data.Replace(",", "|");
-
-                                    }
-
-                                    //Input voltage
-                                    if (date_volt != "")
-                                    {
-
-                                        XDocument doc9 = XDocument.Parse(date_volt);
-                                        foreach (XElement hashElement in doc9.Descendants("volts"))
+                                        //Input voltage
+                                        if (date_volt != "")
                                         {
 
-                                            inp_voltage = (string)hashElement;
+                                            XDocument doc9 = XDocument.Parse(date_volt);
+                                            foreach (XElement hashElement in doc9.Descendants("volts"))
+                                            {
+
+                                                inp_voltage = (string)hashElement;
+                                            }
+
+
                                         }
 
-
-                                    }
-
-                                    //temprature
-                                    if (date_volt != "")
-                                    {
-
-                                        XDocument doc10 = XDocument.Parse(date_volt);
-                                        foreach (XElement hashElement in doc10.Descendants("temperature"))
+                                        //temprature
+                                        if (date_volt != "")
                                         {
 
-                                            temprature = (string)hashElement;
+                                            XDocument doc10 = XDocument.Parse(date_volt);
+                                            foreach (XElement hashElement in doc10.Descendants("temperature"))
+                                            {
+
+                                                temprature = (string)hashElement;
+                                            }
+
+
                                         }
 
-
                                     }
-
+                                }
+                                catch
+                                {
+                                    // A reply that is not the XML expected leaves "No Data Found" in what it did
+                                    // not fill, and polling goes on.
                                 }
 
 
@@ -501,7 +509,8 @@ namespace MiviVio
                                             Object cellValue = row1.Cells[1].Value;
 
 
-                                            string concateIPWithPort = ip_address_val.Trim() + ":" + device_port.Trim();
+                                            // The address as the row stores it below: without a colon when there is no port.
+                                            string concateIPWithPort = device_port.Trim() != "" ? ip_address_val.Trim() + ":" + device_port.Trim() : ip_address_val.Trim();
 
                                             if (cellValue != null && cellValue.ToString() == concateIPWithPort.Trim())
                                             {
@@ -959,16 +968,15 @@ namespace MiviVio
         {
             password = passwd;
 
-            int port = int.Parse(portno);
-
 
 
             try
             {
+                int port = int.Parse(portno);
                 tcpclient = new TcpClient(ip, port);
 
             }
-            catch (SocketException e)
+            catch (Exception e) when (e is SocketException || e is FormatException)
             {
 
                 return;
@@ -978,7 +986,8 @@ namespace MiviVio
             readWriteThread = new Thread(new ThreadStart(readWrite));
 
             readWriteThread.Start();
-
+            // The reader uses the fields above, so the next device waits until it is done.
+            readWriteThread.Join();
           
         }
 
@@ -1021,8 +1030,8 @@ namespace MiviVio
 
                 String REST_data_Response = "";
 
-
-                while (true)
+                // An empty read is the device closing the connection before the end marker.
+                while (response_from_server != "")
                 {
 
 
@@ -1064,7 +1073,7 @@ namespace MiviVio
             }
             catch
             {
-
+                tcpclient.Close();
             }
        
 

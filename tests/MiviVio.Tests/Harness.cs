@@ -3,7 +3,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using MiviVio.Properties;
@@ -20,7 +24,7 @@ namespace MiviVio.Tests
     /// </summary>
     static class UI
     {
-        public const int HttpPort = 18080, TelnetPort = 18023;
+        public const int HttpPort = 18080, TelnetPort = 18023, SecondTelnetPort = 18024;
         public const string MqttTopic = "test/meter";
 
         static readonly Control marshal;
@@ -29,6 +33,10 @@ namespace MiviVio.Tests
         static Exception fault;
 
         public static string ConnectionString => Settings.Default.Database1ConnectionString;
+
+        /// <summary>The connections open on this machine to the MQTT broker.</summary>
+        public static int BrokerConnections() => IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
+            .Count(c => c.RemoteEndPoint.Port == 1883 && c.State == TcpState.Established);
 
         static UI()
         {
@@ -197,5 +205,54 @@ namespace MiviVio.Tests
         }
 
         public static void Setting(string table, string column, object value) => Execute($"update {table} set {column} = @p0 where id = 1", value);
+    }
+
+    /// <summary>
+    /// A device that fails: over HTTP each reply is text that is no XML; over telnet it closes its
+    /// side of each connection at once. It counts the connections made to it.
+    /// </summary>
+    sealed class FailingDevice
+    {
+        int connections;
+
+        public int Port { get; }
+
+        public int Connections => Volatile.Read(ref connections);
+
+        public FailingDevice(bool http)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            Action serve = () =>
+            {
+                TcpClient client = listener.AcceptTcpClient();
+                client.Client.Shutdown(SocketShutdown.Send);
+                ThreadPool.QueueUserWorkItem(_ => { using (client) client.GetStream().CopyTo(Stream.Null); });
+            };
+            if (http)
+            {
+                listener.Stop();
+                HttpListener server = new HttpListener();
+                server.Prefixes.Add($"http://127.0.0.1:{Port}/");
+                server.Start();
+                serve = () =>
+                {
+                    HttpListenerContext context = server.GetContext();
+                    context.Request.InputStream.CopyTo(Stream.Null);
+                    byte[] body = Encoding.ASCII.GetBytes("Service Unavailable");
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                };
+            }
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    serve();
+                    Interlocked.Increment(ref connections);
+                }
+            }) { IsBackground = true }.Start();
+        }
     }
 }

@@ -27,14 +27,14 @@ namespace MiviVio.Tests
         public void LoadShowsOneRowOfReadingsPerDevice()
         {
             Db.OnlyDevice("Network Hourmeter", "Meter-HTTP", "127.0.0.1", UI.HttpPort.ToString());
-            Db.Execute("insert into devicedata (device_type, device_name, ip_address, port_no, pswd, mqtt_topic) values (@p0, @p1, @p2, @p3, @p4, @p5), (@p6, @p7, @p2, @p5, @p5, @p8)",
-                "Wifi Hourmeter", "T", "127.0.0.1", UI.TelnetPort.ToString(), "secret", "", "MQTT Wifi Hourmeter", "M", UI.MqttTopic);
+            Db.Execute("insert into devicedata (device_type, device_name, ip_address, port_no, pswd, mqtt_topic) values (@p0, @p1, @p2, @p3, @p4, @p5), (@p6, @p7, @p2, @p5, @p5, @p8), (@p0, @p9, @p2, @p10, @p4, @p5)",
+                "Wifi Hourmeter", "T", "127.0.0.1", UI.TelnetPort.ToString(), "secret", "", "MQTT Wifi Hourmeter", "M", UI.MqttTopic, "T2", UI.SecondTelnetPort.ToString());
             Db.Setting("dtm_setting", "dtm_type", "yyyy/MM/dd hh:mm:ss tt (Ex: 2015/05/29 05:50 AM)");
             all_device_data_collect form;
             try
             {
                 form = UI.Show(() => new all_device_data_collect());
-                UI.WaitUntil(() => Grid(form).Rows.Count == 3);
+                UI.WaitUntil(() => Grid(form).Rows.Count == 4);
             }
             finally
             {
@@ -51,6 +51,7 @@ namespace MiviVio.Tests
                 DataGridViewRow telnet = Row(form, "127.0.0.1:18023");
                 Assert.Equal(new object[] { "Meter-Telnet", "1", "0", "3.10", "1|0", "26.0C", "0.9" },
                     new[] { telnet.Cells[2].Value, telnet.Cells[9].Value, telnet.Cells[10].Value, telnet.Cells[13].Value, telnet.Cells[17].Value, telnet.Cells[19].Value, telnet.Cells[20].Value });
+                Assert.Equal("Meter-Telnet2", Row(form, "127.0.0.1:18024").Cells[2].Value);
                 DataGridViewRow mqtt = Row(form, "127.0.0.1");
                 Assert.Equal(new object[] { "Meter-MQTT", "Running", "Stopped", "4.20", "12.0" },
                     new[] { mqtt.Cells[2].Value, mqtt.Cells[6].Value, mqtt.Cells[8].Value, mqtt.Cells[13].Value, mqtt.Cells[18].Value });
@@ -81,6 +82,34 @@ namespace MiviVio.Tests
             UI.Run(() =>
             {
                 Assert.Equal("No Data Found", Row(form, "127.0.0.1:1").Cells[5].Value);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void DevicesThatFailNeitherStopThePollingNorAddRows()
+        {
+            FailingDevice http = new FailingDevice(true), telnet = new FailingDevice(false);
+            Db.OnlyDevice("Network Hourmeter", "Meter-HTTP", "127.0.0.1", UI.HttpPort.ToString());
+            Db.Execute("insert into devicedata (device_type, device_name, ip_address, port_no) values (@p0, @p1, @p2, @p3), (@p4, @p5, @p2, @p6), (@p4, @p7, @p2, @p8), (@p0, @p9, @p2, @p6)",
+                "Network Hourmeter", "Garbled", "127.0.0.1", http.Port.ToString(), "Wifi Hourmeter", "No port", "", "Hangs up", telnet.Port.ToString(), "Portless");
+            Db.Setting("frequency_time", "freqn_time", 0);
+            all_device_data_collect form;
+            try
+            {
+                form = UI.Show(() => new all_device_data_collect());
+                UI.WaitUntil(() => Row(form, "127.0.0.1:18080") != null);
+                string first = UI.Run(() => (string)Row(form, "127.0.0.1:18080").Cells[3].Value);
+                UI.WaitUntil(() => !first.Equals(Row(form, "127.0.0.1:18080").Cells[3].Value));
+            }
+            finally
+            {
+                Db.Setting("frequency_time", "freqn_time", 1);
+            }
+            UI.Run(() =>
+            {
+                Assert.Equal(new[] { "127.0.0.1:18080", "127.0.0.1:" + http.Port, "127.0.0.1" }, Grid(form).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+                Assert.Equal("No Data Found", Row(form, "127.0.0.1:" + http.Port).Cells[5].Value);
                 form.Close();
             });
         }
