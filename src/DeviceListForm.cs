@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Data;
@@ -32,6 +33,8 @@ namespace MiviVio
 
         MqttClient client;
         string clientId;
+        /// <summary>The client each MQTT device (address and topic) got in the latest pass.</summary>
+        Dictionary<string, MqttClient> mqtt_clients = new Dictionary<string, MqttClient>();
 
         const Int32 listenPort = 30315;
         TcpClient tcpclient;
@@ -698,6 +701,9 @@ namespace MiviVio
                                 }
 
                                 await Task.Delay(timing);
+                                // Back to the settings: a changed Log Data To CSV or interval holds from the
+                                // next pass.
+                                break;
                             }
 
                         }
@@ -732,7 +738,14 @@ namespace MiviVio
                 }
                 else
                 {
+                    // The client this device got in the pass before is replaced, so it is disconnected.
+                    MqttClient previous;
+                    if (mqtt_clients.TryGetValue(iaddc + " " + MQTT_topic, out previous) && previous.IsConnected)
+                    {
+                        previous.Disconnect();
+                    }
                     client = new MqttClient(iaddc);
+                    mqtt_clients[iaddc + " " + MQTT_topic] = client;
                     client.MqttMsgPublishReceived += client_MqttMsgPublishReceived;
                     clientId = Guid.NewGuid().ToString();
                     client.Connect(clientId);
@@ -751,7 +764,8 @@ namespace MiviVio
             {
                 string CALLBACKValues = System.Text.Encoding.UTF8.GetString(e.Message);
                 JObject jObj = JObject.Parse(CALLBACKValues);
-                client.Disconnect();
+                // The client that received the message, which a later pass may have replaced in client.
+                ((MqttClient)sender).Disconnect();
                 DisplayMQTTData(jObj);
             }
             catch

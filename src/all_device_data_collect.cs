@@ -37,6 +37,8 @@ namespace MiviVio
         String telnetIP;
         MqttClient client;
         string clientId;
+        /// <summary>The client each MQTT device (address and topic) got in the latest pass.</summary>
+        Dictionary<string, MqttClient> mqtt_clients = new Dictionary<string, MqttClient>();
         TcpClient Telenetclient;
         private System.ComponentModel.IContainer components = null;
         private ProgressBar progressBar_data_display;
@@ -173,7 +175,8 @@ namespace MiviVio
                 }
                 con.Close();
                 int loop_ctr = 0;
-                while (loop_ctr == 0)
+                // Closing the window ends the polling.
+                while (loop_ctr == 0 && !IsDisposed)
                 {
 
 
@@ -192,7 +195,8 @@ namespace MiviVio
 
                     SqlDataReader reader = com.ExecuteReader();
                    
-                    dataGridView_data_display.DefaultCellStyle.BackColor = Color.Bisque;
+                    // The grid belongs to the UI thread; this loop runs on a worker thread.
+                    Invoke((MethodInvoker)delegate { dataGridView_data_display.DefaultCellStyle.BackColor = Color.Bisque; });
 
 
                     if (reader.HasRows == true)
@@ -718,8 +722,14 @@ namespace MiviVio
                     else
                     {
 
-
+                    // The client this device got in the pass before is replaced, so it is disconnected.
+                    MqttClient previous;
+                    if (mqtt_clients.TryGetValue(SERVER_IP + " " + MQTT_topic, out previous) && previous.IsConnected)
+                    {
+                        previous.Disconnect();
+                    }
                     client = new MqttClient(SERVER_IP);// set MQTT Server
+                    mqtt_clients[SERVER_IP + " " + MQTT_topic] = client;
 
                     // register to message received 
                     client.MqttMsgPublishReceived += client_MqttMsgPublishReceived;

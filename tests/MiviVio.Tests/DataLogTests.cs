@@ -1,6 +1,7 @@
 using System.Data;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MiviVio.Tests
@@ -57,6 +58,33 @@ namespace MiviVio.Tests
                 new[] { mqtt["addrs"], mqtt["din1value"], mqtt["relaystate"], mqtt["temp"], mqtt["MAXG"] });
             DataRow silent = log.First(r => "Silent".Equals(r["srvname"]));
             Assert.Equal(new object[] { "127.0.0.1:1", "No Data Found", "No Data Found" }, new[] { silent["addrs"], silent["Dtm"], silent["meter1hour"] });
+        }
+
+        [Fact]
+        public void EachPassReplacesTheBrokerConnectionAndNoEndsTheLogging()
+        {
+            Db.OnlyDevice("MQTT Wifi Hourmeter", "Quiet", "127.0.0.1", "", "test/quiet");
+            Db.Execute("insert into devicedata (device_type, device_name, ip_address, port_no) values (@p0, @p1, @p2, @p3)", "Network Hourmeter", "Silent", "127.0.0.1", "1");
+            Db.Setting("frequency_time", "freqn_time", 0);
+            int connections = UI.BrokerConnections();
+            int loggers = UI.Run(() => Application.OpenForms.OfType<DeviceListForm>().Count()) + 1;
+            Db.Setting("set_csvautologsave", "is_autosave", "Yes");
+            try
+            {
+                UI.Show(() => new DeviceListForm());
+                // Every logger running logs the Silent device once a pass.
+                UI.WaitUntil(() => Logged() >= 6 * loggers, 30);
+                Assert.InRange(UI.BrokerConnections() - connections, 0, loggers);
+            }
+            finally
+            {
+                Db.Setting("set_csvautologsave", "is_autosave", "No");
+                Db.Setting("frequency_time", "freqn_time", 1);
+            }
+            Thread.Sleep(1500);
+            int logged = Logged();
+            Thread.Sleep(1500);
+            Assert.Equal(logged, Logged());
         }
     }
 }

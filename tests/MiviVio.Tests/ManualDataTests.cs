@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -112,6 +113,32 @@ namespace MiviVio.Tests
                 Assert.Equal("No Data Found", Row(form, "127.0.0.1:" + http.Port).Cells[5].Value);
                 form.Close();
             });
+        }
+
+        [Fact]
+        public void ClosingEndsThePollingAndEachPassReplacesTheBrokerConnection()
+        {
+            FailingDevice http = new FailingDevice(true);
+            Db.OnlyDevice("MQTT Wifi Hourmeter", "Meter", "127.0.0.1", "", UI.MqttTopic);
+            Db.Execute("insert into devicedata (device_type, device_name, ip_address, port_no) values (@p0, @p1, @p2, @p3)", "Network Hourmeter", "Garbled", "127.0.0.1", http.Port.ToString());
+            Db.Setting("frequency_time", "freqn_time", 0);
+            int connections = UI.BrokerConnections();
+            all_device_data_collect form;
+            try
+            {
+                form = UI.Show(() => new all_device_data_collect());
+                UI.WaitUntil(() => http.Connections >= 10);
+            }
+            finally
+            {
+                Db.Setting("frequency_time", "freqn_time", 1);
+            }
+            Assert.InRange(UI.BrokerConnections() - connections, 0, 2);
+            UI.Run(() => form.Close());
+            Thread.Sleep(1000);
+            int closed = http.Connections;
+            Thread.Sleep(1000);
+            Assert.Equal(closed, http.Connections);
         }
 
         [Fact]
