@@ -739,13 +739,14 @@ namespace MiviVio
                 else
                 {
                     // The client this device got in the pass before is replaced, so it is disconnected.
+                    string device_key = iaddc + " " + MQTT_topic;
                     MqttClient previous;
-                    if (mqtt_clients.TryGetValue(iaddc + " " + MQTT_topic, out previous) && previous.IsConnected)
+                    if (mqtt_clients.TryGetValue(device_key, out previous) && previous.IsConnected)
                     {
                         previous.Disconnect();
                     }
                     client = new MqttClient(iaddc);
-                    mqtt_clients[iaddc + " " + MQTT_topic] = client;
+                    mqtt_clients[device_key] = client;
                     client.MqttMsgPublishReceived += client_MqttMsgPublishReceived;
                     clientId = Guid.NewGuid().ToString();
                     client.Connect(clientId);

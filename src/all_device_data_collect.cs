@@ -723,13 +723,14 @@ namespace MiviVio
                     {
 
                     // The client this device got in the pass before is replaced, so it is disconnected.
+                    string device_key = SERVER_IP + " " + MQTT_topic;
                     MqttClient previous;
-                    if (mqtt_clients.TryGetValue(SERVER_IP + " " + MQTT_topic, out previous) && previous.IsConnected)
+                    if (mqtt_clients.TryGetValue(device_key, out previous) && previous.IsConnected)
                     {
                         previous.Disconnect();
                     }
                     client = new MqttClient(SERVER_IP);// set MQTT Server
-                    mqtt_clients[SERVER_IP + " " + MQTT_topic] = client;
+                    mqtt_clients[device_key] = client;
 
                     // register to message received 
                     client.MqttMsgPublishReceived += client_MqttMsgPublishReceived;
