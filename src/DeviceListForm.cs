@@ -1294,11 +1294,22 @@ namespace MiviVio
             if (dd == DialogResult.Yes)
             {
                 SqlConnection con = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
-                con.Open();
-                string trun_qry = "truncate table active_devicedatalog ";
-                SqlCommand com = new SqlCommand(trun_qry, con);
-                com.ExecuteNonQuery();
-                con.Close();
+                try
+                {
+                    con.Open();
+                    string trun_qry = "truncate table active_devicedatalog ";
+                    SqlCommand com = new SqlCommand(trun_qry, con);
+                    com.ExecuteNonQuery();
+                }
+                catch (SqlException)
+                {
+                    MessageBox.Show("!Failed, Try Again");
+                    return;
+                }
+                finally
+                {
+                    con.Close();
+                }
                 MessageBox.Show("All Data Deleted Successfully");
             }
         }

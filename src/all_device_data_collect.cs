@@ -1748,11 +1748,21 @@ namespace MiviVio
 
                 string SQLcode = "truncate table active_devicedatalog ";
                  
-                CN.Open();
-                SqlCommand CMD = new SqlCommand(SQLcode, CN);
-                CMD.ExecuteNonQuery();
-
-                CN.Close();
+                try
+                {
+                    CN.Open();
+                    SqlCommand CMD = new SqlCommand(SQLcode, CN);
+                    CMD.ExecuteNonQuery();
+                }
+                catch (SqlException)
+                {
+                    MessageBox.Show("!Failed, Try Again");
+                    return;
+                }
+                finally
+                {
+                    CN.Close();
+                }
 
                 MessageBox.Show("Previous data log has deleted successfully");
             }
