@@ -37,7 +37,7 @@ namespace MiviVio
         /// Field initializers run before the constructor body, so port 30315 is already bound when
         /// listening starts.
         /// </summary>
-        UdpClient udpClient = new UdpClient(30315);
+        UdpClient udpClient = new UdpClient(DeviceListForm.listenPort);
         String data = "";
         /// <summary>
         /// Set once the receive loop has started: it re-arms itself, so Refresh starts no second
@@ -96,7 +96,7 @@ namespace MiviVio
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -106,7 +106,7 @@ namespace MiviVio
             string ip_address = null;
             string hostname = null;
             string mac_address = null;
-            IPEndPoint RemoteIp = new IPEndPoint(IPAddress.Any, 30315);
+            IPEndPoint RemoteIp = new IPEndPoint(IPAddress.Any, DeviceListForm.listenPort);
             // This callback runs on a thread-pool thread; EndReceive overwrites RemoteIp with the
             // sender's address and port, so its initial value is never used.
             byte[] received;

@@ -36,7 +36,7 @@ namespace MiviVio
         /// <summary>The client each MQTT device (address and topic) got in the latest pass.</summary>
         Dictionary<string, MqttClient> mqtt_clients = new Dictionary<string, MqttClient>();
 
-        const Int32 listenPort = 30315;
+        internal const Int32 listenPort = 30315;
         TcpClient tcpclient;
         Thread readWriteThread;
         NetworkStream networkStream;
