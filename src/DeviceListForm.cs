@@ -274,7 +274,7 @@ namespace MiviVio
 
                 f5.deviceid_passingvalue = id;
                 f5.connectiontype_passingvalue = connetiontype;
-                f5.deivcename_passingvalue = devicename;
+                f5.devicename_passingvalue = devicename;
                 f5.device_address_passingvalue = ipaddrs;
                 f5.device_portno_passingvalue = PortNo;
                 f5.device_usrname_passingvalue = usrname;

@@ -44,7 +44,7 @@ namespace MiviVio
                 return connection_type;
             }
         }
-        public string deivcename_passingvalue
+        public string devicename_passingvalue
         {
             set
             {
@@ -302,7 +302,7 @@ namespace MiviVio
         /// </summary>
         private void comboBox_Device_Drop_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string con_typ = comboBox_Device_Drop.Text; ;
+            string con_typ = comboBox_Device_Drop.Text;
             if (con_typ == "Wifi Hourmeter")
             {
                 label_user_name.Visible = false;
@@ -355,7 +355,7 @@ namespace MiviVio
             string conn_typ = comboBox_Device_Drop.Text;
             string devc_name = textBox_Device_Name.Text;
             string ipadd = textBox_ipaddress.Text;
-            string post_no = textBox_port_number.Text;
+            string port_no = textBox_port_number.Text;
             string usrnm = textBox_user_name.Text;
             string pswd = textBox_passwd.Text;
             string topic = textBox_MQTT_topic.Text;
@@ -397,7 +397,7 @@ namespace MiviVio
                 cmd.Parameters.AddWithValue("@device_type", conn_typ);
                 cmd.Parameters.AddWithValue("@device_name", devc_name);
                 cmd.Parameters.AddWithValue("@ip_address", ipadd);
-                cmd.Parameters.AddWithValue("@port_no", post_no);
+                cmd.Parameters.AddWithValue("@port_no", port_no);
                 cmd.Parameters.AddWithValue("@usrnm", usrnm);
                 cmd.Parameters.AddWithValue("@pswd", pswd);
                 cmd.Parameters.AddWithValue("@devicestatus", "1");
