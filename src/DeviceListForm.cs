@@ -328,12 +328,12 @@ namespace MiviVio
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker bw = sender as BackgroundWorker;
-            int timee = (int)e.Argument;
-            BackgroundProcessLogicMethod(bw, timee);
+            int check_interval = (int)e.Argument;
+            BackgroundProcessLogicMethod(bw, check_interval);
         }
 
 
-        private async void BackgroundProcessLogicMethod(BackgroundWorker bw, int timee)
+        private async void BackgroundProcessLogicMethod(BackgroundWorker bw, int check_interval)
         {
             SqlConnection con = new SqlConnection(Properties.Settings.Default.Database1ConnectionString);
             SqlCommand com;
@@ -417,7 +417,7 @@ namespace MiviVio
                                 SqlDataReader sqlr_onlyforrow = com.ExecuteReader();
                                 DataTable datatable_rowcount = new DataTable();
                                 datatable_rowcount.Load(sqlr_onlyforrow);
-                                int phpmqttloop = datatable_rowcount.Rows.Count;
+                                int device_count = datatable_rowcount.Rows.Count;
                                 SqlDataReader sqlr3 = com.ExecuteReader();
                                 if (sqlr3.HasRows)
                                 {
@@ -433,15 +433,13 @@ namespace MiviVio
                                         passwrd = sqlr3["pswd"].ToString();
                                         address = address.Trim();
                                         string Portnum = portno.Trim();
-                                        string Usernaem = usrname;
-                                        string Passwd = passwrd;
                                         mqtt_topic = sqlr3["mqtt_topic"].ToString();
 
                                         if (allcontype == "MQTT Wifi Hourmeter")
                                         {
                                             SelectDataFromWifiHourMeterByMQTT(address, portno, mqtt_topic);
                                             loopstop = loopstop + 1;
-                                            if (phpmqttloop == loopstop)
+                                            if (device_count == loopstop)
                                             {
                                                 loopstop = 0;
                                             }
@@ -449,9 +447,9 @@ namespace MiviVio
                                         else if (allcontype == "Wifi Hourmeter")
                                         {
                                             telnetIP = address + ":" + portno;
-                                            SelectDataFromWifiHourMeterByREST(address, portno, passwrd);
+                                            SelectDataFromWifiHourMeterByTelnet(address, portno, passwrd);
                                             loopstop = loopstop + 1;
-                                            if (phpmqttloop == loopstop)
+                                            if (device_count == loopstop)
                                             {
                                                 loopstop = 0;
                                             }
@@ -459,13 +457,13 @@ namespace MiviVio
                                         else
                                         {
 
-                                            string state_date = "";
-                                            string state_dstatus = "";
-                                            string hoursMac_dHour1 = "";
-                                            string hoursMac_dHour2 = "";
-                                            string hoursMac_macAddress = "";
+                                            string date_volt = "";
+                                            string state_time = "";
+                                            string hours_mac = "";
+                                            string analog_digi = "";
+                                            string rely_status = "";
 
-                                            string param = "user_id=" + Usernaem + "&passwd=" + Passwd;
+                                            string param = "user_id=" + usrname + "&passwd=" + passwrd;
                                             string url = "";
                                             if (Portnum != "")
                                             {
@@ -503,27 +501,17 @@ namespace MiviVio
                                                 if (Portnum != "")
                                                 {
                                                     string state_time_url = url + "/p/hours_stat.xml";
-                                                    String state_timejsonResponse = webPostMethod(devicename, param, state_time_url, usrname, passwrd);
+                                                    String hour_meter_data = webPostMethod(devicename, param, state_time_url, usrname, passwrd);
 
-                                                    state_date = state_timejsonResponse.ToString();
-                                                    string stres1 = state_timejsonResponse;
-                                                    state_date = stres1.ToString();
+                                                    date_volt = hour_meter_data;
+                                                    state_time = hour_meter_data;
+                                                    hours_mac = hour_meter_data;
+                                                    analog_digi = hour_meter_data;
+                                                    rely_status = hour_meter_data;
 
-                                                    string stres2 = state_timejsonResponse;
-                                                    state_dstatus = stres2.ToString();
-
-                                                    string hmacres1 = state_timejsonResponse;
-                                                    hoursMac_dHour1 = hmacres1.ToString();
-
-                                                    string hmacres2 = state_timejsonResponse;
-                                                    hoursMac_dHour2 = hmacres2.ToString();
-
-                                                    string hmacres3 = state_timejsonResponse;
-                                                    hoursMac_macAddress = hmacres3.ToString();
-
-                                                    if (state_date != "")
+                                                    if (date_volt != "")
                                                     {
-                                                        XDocument xd = XDocument.Parse(state_date);
+                                                        XDocument xd = XDocument.Parse(date_volt);
                                                         string strValue = "";
 
                                                         foreach (var element in xd.Descendants("date"))
@@ -531,7 +519,7 @@ namespace MiviVio
                                                             strValue = (string)element;
                                                         }
 
-                                                        XDocument xd1 = XDocument.Parse(state_dstatus);
+                                                        XDocument xd1 = XDocument.Parse(state_time);
                                                         string strValue1 = "";
 
                                                         foreach (var element1 in xd1.Descendants("stateTime"))
@@ -541,15 +529,15 @@ namespace MiviVio
 
                                                         string[] state_time_split = strValue1.Split(',');
 
-                                                        sdate = strValue.ToString() + " " + state_time_split[3];
+                                                        sdate = strValue + " " + state_time_split[3];
                                                         sdate = sdate.Replace("am", "").Replace("pm", "");
                                                         sdate = Convert.ToDateTime(sdate).ToString(outer_dtm_set);
                                                         sdate = sdate.Replace(",", " ");
                                                     }
 
-                                                    if (hoursMac_dHour1 != "")
+                                                    if (hours_mac != "")
                                                     {
-                                                        XDocument xd = XDocument.Parse(hoursMac_dHour1);
+                                                        XDocument xd = XDocument.Parse(hours_mac);
                                                         string strValue2 = "";
 
                                                         foreach (var element2 in xd.Descendants("hours_mac"))
@@ -567,9 +555,9 @@ namespace MiviVio
                                                         sdstatus2 = hours_mac_split[6];
                                                     }
 
-                                                    if (hoursMac_dHour2 != "")
+                                                    if (analog_digi != "")
                                                     {
-                                                        XDocument xd1 = XDocument.Parse(hoursMac_dHour2);
+                                                        XDocument xd1 = XDocument.Parse(analog_digi);
 
                                                         string ddata = "";
 
@@ -585,9 +573,9 @@ namespace MiviVio
                                                         ddatadin4 = ddata_split[3];
                                                     }
 
-                                                    if (hoursMac_dHour2 != "")
+                                                    if (analog_digi != "")
                                                     {
-                                                        XDocument xd1 = XDocument.Parse(hoursMac_dHour2);
+                                                        XDocument xd1 = XDocument.Parse(analog_digi);
 
                                                         string adata = "";
 
@@ -603,9 +591,9 @@ namespace MiviVio
                                                         adataain4 = adata_split[3];
                                                     }
 
-                                                    if (hoursMac_macAddress != "")
+                                                    if (rely_status != "")
                                                     {
-                                                        XDocument xd1 = XDocument.Parse(hoursMac_macAddress);
+                                                        XDocument xd1 = XDocument.Parse(rely_status);
 
                                                         string state = "";
 
@@ -617,9 +605,9 @@ namespace MiviVio
                                                         temp_values = state.Replace(",", "|");
                                                     }
 
-                                                    if (state_date != "")
+                                                    if (date_volt != "")
                                                     {
-                                                        XDocument xd2 = XDocument.Parse(state_date);
+                                                        XDocument xd2 = XDocument.Parse(date_volt);
 
                                                         foreach (var element1 in xd2.Descendants("volts"))
                                                         {
@@ -627,9 +615,9 @@ namespace MiviVio
                                                         }
                                                     }
 
-                                                    if (state_date != "")
+                                                    if (date_volt != "")
                                                     {
-                                                        XDocument xd3 = XDocument.Parse(state_date);
+                                                        XDocument xd3 = XDocument.Parse(date_volt);
 
                                                         foreach (var element2 in xd3.Descendants("temperature"))
                                                         {
@@ -686,7 +674,7 @@ namespace MiviVio
                                             con1.Close();
 
                                             loopstop = loopstop + 1;
-                                            if (phpmqttloop == loopstop)
+                                            if (device_count == loopstop)
                                             {
                                                 loopstop = 0;
                                             }
@@ -715,7 +703,7 @@ namespace MiviVio
                             con.Close();
                         }
                 }
-                await Task.Delay(timee);
+                await Task.Delay(check_interval);
             }
         }
 
@@ -723,35 +711,33 @@ namespace MiviVio
         {
             try
             {
-                string iaddc = ip_address_val;
+                string server_ip = ip_address_val;
                 ip_address_val = "127.0.0.1";
-                string ipadddd = ip_address_val;
-                client = new MqttClient(ipadddd);
-                bool b1 = client.IsConnected;
-                if (b1 == true)
+                client = new MqttClient(ip_address_val);
+                if (client.IsConnected)
                 {
                     client.MqttMsgPublishReceived += client_MqttMsgPublishReceived;
                     clientId = Guid.NewGuid().ToString();
                     client.Connect(clientId);
-                    string[] topicc = { MQTT_topic.ToString().Trim() };
-                    client.Subscribe(topicc, new byte[] { MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE });
+                    string[] topics = { MQTT_topic.Trim() };
+                    client.Subscribe(topics, new byte[] { MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE });
                 }
                 else
                 {
                     // The client this device got in the pass before is replaced, so it is disconnected.
-                    string device_key = iaddc + " " + MQTT_topic;
+                    string device_key = server_ip + " " + MQTT_topic;
                     MqttClient previous;
                     if (mqtt_clients.TryGetValue(device_key, out previous) && previous.IsConnected)
                     {
                         previous.Disconnect();
                     }
-                    client = new MqttClient(iaddc);
+                    client = new MqttClient(server_ip);
                     mqtt_clients[device_key] = client;
                     client.MqttMsgPublishReceived += client_MqttMsgPublishReceived;
                     clientId = Guid.NewGuid().ToString();
                     client.Connect(clientId);
-                    string[] topicc = { MQTT_topic.ToString().Trim() };
-                    client.Subscribe(topicc, new byte[] { MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE });
+                    string[] topics = { MQTT_topic.Trim() };
+                    client.Subscribe(topics, new byte[] { MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE });
                 }
             }
             catch
@@ -767,14 +753,14 @@ namespace MiviVio
                 JObject jObj = JObject.Parse(CALLBACKValues);
                 // The client that received the message, which a later pass may have replaced in client.
                 ((MqttClient)sender).Disconnect();
-                DisplayMQTTData(jObj);
+                LogMQTTData(jObj);
             }
             catch
             {
             }
         }
 
-        private void DisplayMQTTData(JObject jObj)
+        private void LogMQTTData(JObject jObj)
         {
             try
             {
@@ -789,15 +775,15 @@ namespace MiviVio
                 if (tbx_server_lt.Contains("T"))
                 {
                     string[] act_dtm_set = tbx_server_lt.Split('T');
-                    string datee_frm = act_dtm_set[0].ToString().Trim();
-                    string year = datee_frm.Substring(0, 4);
-                    string month = datee_frm.Substring(4, 2);
-                    string day = datee_frm.Substring(6, 2);
+                    string date_part = act_dtm_set[0].Trim();
+                    string year = date_part.Substring(0, 4);
+                    string month = date_part.Substring(4, 2);
+                    string day = date_part.Substring(6, 2);
 
-                    string timeee_frm = act_dtm_set[1].ToString().Trim();
-                    string hr = timeee_frm.Substring(0, 2);
-                    string min = timeee_frm.Substring(2, 2);
-                    string sec = timeee_frm.Substring(4, 2);
+                    string time_part = act_dtm_set[1].Trim();
+                    string hr = time_part.Substring(0, 2);
+                    string min = time_part.Substring(2, 2);
+                    string sec = time_part.Substring(4, 2);
 
                     tbx_server_lt = year + "/" + month + "/" + day + " " + hr + ":" + min + ":" + sec;
                     tbx_server_lt = Convert.ToDateTime(tbx_server_lt).ToString(outer_dtm_set);
@@ -902,7 +888,7 @@ namespace MiviVio
 
         }
 
-        private void SelectDataFromWifiHourMeterByREST(string ip, string portno, string passwd)
+        private void SelectDataFromWifiHourMeterByTelnet(string ip, string portno, string passwd)
         {
             password = passwd;
             try
@@ -945,29 +931,29 @@ namespace MiviVio
                 str = Console.ReadLine();
                 write(str + "report");
                 inputLine = read();
-                string finaldataaa = "";
+                string finaldata = "";
                 // An empty read is the device closing the connection before the end marker.
                 while (inputLine != "")
                 {
                     Console.WriteLine(inputLine);
                     str = Console.ReadLine();
                     inputLine = read();
-                    finaldataaa = finaldataaa + inputLine.ToString();
+                    finaldata = finaldata + inputLine;
                     if (inputLine.Contains('>'))
                     {
                         Console.WriteLine(inputLine);
                         str = Console.ReadLine();
                         inputLine = read();
-                        finaldataaa = finaldataaa + inputLine.ToString();
+                        finaldata = finaldata + inputLine;
                         Console.WriteLine(inputLine);
                         str = Console.ReadLine();
                         inputLine = read();
-                        finaldataaa = finaldataaa + inputLine.ToString();
+                        finaldata = finaldata + inputLine;
                         break;
                     }
                 }
 
-                REST_Data_DisplyInGridview(finaldataaa.Trim());
+                LogTelnetData(finaldata.Trim());
                 networkStream.Close();
                 tcpclient.Close();
             }
@@ -1004,14 +990,14 @@ namespace MiviVio
             return bytestream;
         }
 
-        public void REST_Data_DisplyInGridview(string RestdataResponse)
+        public void LogTelnetData(string telnet_response)
         {
             try
             {
-                string dt1 = RestdataResponse.Replace("OK", "");
+                string dt1 = telnet_response.Replace("OK", "");
                 dt1 = dt1.Replace(">", "");
 
-                JObject jObj_telnet = JObject.Parse(dt1.ToString().Trim());
+                JObject jObj_telnet = JObject.Parse(dt1.Trim());
 
                 string[] dtmformatnochange = dtm_set.Split('(');
                 string outer_dtm_set = dtmformatnochange[0].Trim();
@@ -1023,15 +1009,15 @@ namespace MiviVio
                 if (dtm.Contains("T"))
                 {
                     string[] act_dtm_set = dtm.Split('T');
-                    string datee_frm = act_dtm_set[0].ToString().Trim();
-                    string year = datee_frm.Substring(0, 4);
-                    string month = datee_frm.Substring(4, 2);
-                    string day = datee_frm.Substring(6, 2);
+                    string date_part = act_dtm_set[0].Trim();
+                    string year = date_part.Substring(0, 4);
+                    string month = date_part.Substring(4, 2);
+                    string day = date_part.Substring(6, 2);
 
-                    string timeee_frm = act_dtm_set[1].ToString().Trim();
-                    string hr = timeee_frm.Substring(0, 2);
-                    string min = timeee_frm.Substring(2, 2);
-                    string sec = timeee_frm.Substring(4, 2);
+                    string time_part = act_dtm_set[1].Trim();
+                    string hr = time_part.Substring(0, 2);
+                    string min = time_part.Substring(2, 2);
+                    string sec = time_part.Substring(4, 2);
 
                     dtm = year + "/" + month + "/" + day + " " + hr + ":" + min + ":" + sec;
                     dtm = Convert.ToDateTime(dtm).ToString(outer_dtm_set);
@@ -1069,9 +1055,9 @@ namespace MiviVio
                 }
 
                 string inputs = jObj_telnet["server"]["inputs"].ToString();
-                string[] splitt_inputs = inputs.Split('.');
-                string tbx_din1 = splitt_inputs[0];
-                string tbx_din2 = splitt_inputs[1];
+                string[] split_inputs = inputs.Split('.');
+                string tbx_din1 = split_inputs[0];
+                string tbx_din2 = split_inputs[1];
                 string tbx_din3 = "No Data Found";
                 string tbx_din4 = "No Data Found";
 
@@ -1083,9 +1069,9 @@ namespace MiviVio
                 string tbx_relay = jObj_telnet["server"]["relays"].ToString();
 
                 string tbx_values = jObj_telnet["server"]["sensors"].ToString();
-                string[] splitt_values = tbx_values.Split(';');
-                string tbx_volt = splitt_values[0].ToString();
-                string tbx_temp = splitt_values[1].ToString();
+                string[] split_values = tbx_values.Split(';');
+                string tbx_volt = split_values[0];
+                string tbx_temp = split_values[1];
 
                 string max_gauge = jObj_telnet["server"]["g_max"].ToString();
 
@@ -1130,33 +1116,33 @@ namespace MiviVio
 
         public string webPostMethod(string device_name, string postData, string URL, string user_name, string passwd)
         {
-            String webResponsee = "";
+            String webResponse = "";
             try
             {
-                var httpWebRequestt = (HttpWebRequest)WebRequest.Create(URL);
-                httpWebRequestt.Method = "POST";
-                httpWebRequestt.Credentials = new NetworkCredential(user_name, passwd);
-                httpWebRequestt.UserAgent = "Mozilla/5.0 (compatible; MSIE 9.0; Windows NT 7.1; Trident/5.0)";
+                var httpWebRequest = (HttpWebRequest)WebRequest.Create(URL);
+                httpWebRequest.Method = "POST";
+                httpWebRequest.Credentials = new NetworkCredential(user_name, passwd);
+                httpWebRequest.UserAgent = "Mozilla/5.0 (compatible; MSIE 9.0; Windows NT 7.1; Trident/5.0)";
 
-                httpWebRequestt.Accept = "*/*";
+                httpWebRequest.Accept = "*/*";
 
                 byte[] data = Encoding.UTF8.GetBytes(postData);
-                httpWebRequestt.ContentType = "application/x-www-form-urlencoded";
-                httpWebRequestt.ContentLength = data.Length;
+                httpWebRequest.ContentType = "application/x-www-form-urlencoded";
+                httpWebRequest.ContentLength = data.Length;
 
-                Stream newStream = httpWebRequestt.GetRequestStream();
+                Stream newStream = httpWebRequest.GetRequestStream();
                 newStream.Write(data, 0, data.Length);
                 newStream.Close();
 
-                WebResponse httpResponsee = httpWebRequestt.GetResponse();
-                newStream = httpResponsee.GetResponseStream();
-                StreamReader jsresponseientVer = new StreamReader(newStream);
-                webResponsee = jsresponseientVer.ReadToEnd();
-                jsresponseientVer.Close();
+                WebResponse httpResponse = httpWebRequest.GetResponse();
+                newStream = httpResponse.GetResponseStream();
+                StreamReader responseReader = new StreamReader(newStream);
+                webResponse = responseReader.ReadToEnd();
+                responseReader.Close();
                 newStream.Close();
-                httpResponsee.Close();
+                httpResponse.Close();
 
-                return webResponsee;
+                return webResponse;
             }
             catch
             {
@@ -1214,8 +1200,8 @@ namespace MiviVio
 
                     for (int i = 1; i - 1 < dataGridView_data_display.RowCount; i++)
                     {
-                        string ssselect = Convert.ToString(dataGridView_data_display.Rows[i - 1].Cells[0].Value);
-                        if (ssselect == "True")
+                        string select_value = Convert.ToString(dataGridView_data_display.Rows[i - 1].Cells[0].Value);
+                        if (select_value == "True")
                         {
                             for (int j = 0; j < cCount; j++)
                             {
