@@ -39,7 +39,7 @@ namespace MiviVio
         string clientId;
         /// <summary>The client each MQTT device (address and topic) got in the latest pass.</summary>
         Dictionary<string, MqttClient> mqtt_clients = new Dictionary<string, MqttClient>();
-        TcpClient Telenetclient;
+        TcpClient telnetclient;
         private System.ComponentModel.IContainer components = null;
         private ProgressBar progressBar_data_display;
         private CheckBox pavalueupdate_chkbox;
@@ -224,8 +224,6 @@ namespace MiviVio
                             ip_address_val = ip_address_val.Trim();
                             String port_no = device_port.Trim();
 
-                            String user_name = device_userid;
-                            String passwd = device_password;
 
                             if (device_type == "MQTT Wifi Hourmeter")
                             {
@@ -242,7 +240,7 @@ namespace MiviVio
                             {
                                 telnetIP = ip_address_val + ":" + device_port;
 
-                                this.SelectDataFromWifiHourMeterByREST(ip_address_val, device_port, device_password);
+                                this.SelectDataFromWifiHourMeterByTelnet(ip_address_val, device_port, device_password);
 
                                 if (numRows == ++loop_ctr)
                                 {
@@ -265,18 +263,18 @@ namespace MiviVio
 
 
                                 //HTTP Post Paramitter
-                                String postData = "user_id="+ user_name + "&passwd="+ passwd;
+                                String postData = "user_id="+ device_userid + "&passwd="+ device_password;
 
 
                                 // HTTP Pattern with Some changes according to IP and Port
-                                String url_patteren = "";
+                                String url_pattern = "";
                                 if (port_no != "")
                                 {
-                                    url_patteren = "http://" + ip_address_val + ":" + port_no;
+                                    url_pattern = "http://" + ip_address_val + ":" + port_no;
                                 }
                                 else
                                 {
-                                    url_patteren = "http://" + ip_address_val;
+                                    url_pattern = "http://" + ip_address_val;
                                 }
 
 
@@ -305,25 +303,13 @@ namespace MiviVio
                                 {
                                     if (port_no != "")
                                     {
-                                        String URL1 = url_patteren + "/p/hours_stat.xml";
-                                        String hour_meter_data = webPostMethod(device_name,postData, URL1, user_name, passwd);
-                                        date_volt = hour_meter_data.ToString();
-
-                                        String data_date_volt = hour_meter_data;
-                                        date_volt = data_date_volt.ToString();
-
-                                        String data_state_time = hour_meter_data;
-                                        state_time = data_state_time.ToString();
-
-                                        String data_hours_mac = hour_meter_data;
-                                        hours_mac = data_hours_mac.ToString();
-
-
-                                        String data_analog_digi = hour_meter_data;
-                                        analog_digi = data_analog_digi.ToString();
-
-                                        String data_rely_status = hour_meter_data;
-                                        rely_status = data_rely_status.ToString();
+                                        String URL1 = url_pattern + "/p/hours_stat.xml";
+                                        String hour_meter_data = webPostMethod(device_name,postData, URL1, device_userid, device_password);
+                                        date_volt = hour_meter_data;
+                                        state_time = hour_meter_data;
+                                        hours_mac = hour_meter_data;
+                                        analog_digi = hour_meter_data;
+                                        rely_status = hour_meter_data;
 
 
 
@@ -353,12 +339,12 @@ namespace MiviVio
 
                                                 String[] statetime_arr = cur_time.Split(',');
 
-                                                time_date = cur_date.ToString() + ' ' + statetime_arr[3];
+                                                time_date = cur_date + ' ' + statetime_arr[3];
 
                                             }
                                             else
                                             {
-                                                time_date = cur_date.ToString();
+                                                time_date = cur_date;
                                             }
 
 
@@ -700,9 +686,7 @@ namespace MiviVio
                       
                     client = new MqttClient(ip_address_val);// set MQTT Server
 
-                    bool check = client.IsConnected;
-
-                    if (check == true)
+                    if (client.IsConnected)
                     {
 
 
@@ -714,7 +698,7 @@ namespace MiviVio
                     client.Connect(clientId);
 
 
-                    string[] topics = { MQTT_topic.ToString().Trim() };
+                    string[] topics = { MQTT_topic.Trim() };
                     client.Subscribe(topics, new byte[] { MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE });
 
 
@@ -739,7 +723,7 @@ namespace MiviVio
 
                     client.Connect(clientId);
 
-                    string[] topics = {MQTT_topic.ToString().Trim()};
+                    string[] topics = {MQTT_topic.Trim()};
                     client.Subscribe(topics, new byte[] { MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE });
 
 
@@ -789,12 +773,12 @@ namespace MiviVio
                 {
                     String[] mqtt_time_date_arr = time_date.Split('T');
 
-                    String date_mqtt = mqtt_time_date_arr[0].ToString().Trim();
+                    String date_mqtt = mqtt_time_date_arr[0].Trim();
                     String year = date_mqtt.Substring(0, 4);
                     String month = date_mqtt.Substring(4, 2);
                     String date = date_mqtt.Substring(6, 2);
 
-                    String time_mqtt = mqtt_time_date_arr[1].ToString().Trim();
+                    String time_mqtt = mqtt_time_date_arr[1].Trim();
                     String hour = time_mqtt.Substring(0, 2);
                     String minute = time_mqtt.Substring(2, 2);
                     String second = time_mqtt.Substring(4, 2);
@@ -975,7 +959,7 @@ namespace MiviVio
 
         }
 
-        private void SelectDataFromWifiHourMeterByREST(String ip, String portno,String passwd)
+        private void SelectDataFromWifiHourMeterByTelnet(String ip, String portno,String passwd)
         {
             password = passwd;
 
@@ -1039,7 +1023,7 @@ namespace MiviVio
                 write(userInput + "report");
                 response_from_server = read();
 
-                String REST_data_Response = "";
+                String telnet_data_response = "";
 
                 // An empty read is the device closing the connection before the end marker.
                 while (response_from_server != "")
@@ -1050,7 +1034,7 @@ namespace MiviVio
                     userInput = Console.ReadLine();
 
                     response_from_server = read();
-                    REST_data_Response = REST_data_Response + response_from_server.ToString();
+                    telnet_data_response = telnet_data_response + response_from_server;
 
 
 
@@ -1061,13 +1045,13 @@ namespace MiviVio
 
                         response_from_server = read();
 
-                        REST_data_Response = REST_data_Response + response_from_server.ToString();
+                        telnet_data_response = telnet_data_response + response_from_server;
 
 
                         Console.WriteLine(response_from_server);
                         userInput = Console.ReadLine();
                         response_from_server = read();
-                        REST_data_Response = REST_data_Response + response_from_server.ToString();
+                        telnet_data_response = telnet_data_response + response_from_server;
 
                         break;
                     }
@@ -1076,7 +1060,7 @@ namespace MiviVio
 
                 }
 
-                REST_Data_DisplyInGridview(REST_data_Response.Trim());
+                Telnet_Data_DisplayInGridview(telnet_data_response.Trim());
 
                 networkStream.Close();
                 tcpclient.Close();
@@ -1091,15 +1075,15 @@ namespace MiviVio
         }
 
 
-        public void REST_Data_DisplyInGridview(String RestdataResponse)
+        public void Telnet_Data_DisplayInGridview(String telnet_response)
         {
 
             try
             {
-                String jsonresponce = RestdataResponse.Replace("OK", "");
-                jsonresponce = jsonresponce.Replace(">", "");
+                String json_response = telnet_response.Replace("OK", "");
+                json_response = json_response.Replace(">", "");
 
-                JObject jObj = JObject.Parse(jsonresponce.ToString().Trim());
+                JObject jObj = JObject.Parse(json_response.Trim());
 
                 String[] dtm_set_arr = dtm_set.Split('(');
                 String dtmset_val = dtm_set_arr[0].Trim();
@@ -1115,12 +1099,12 @@ namespace MiviVio
 
                     String[] mqtt_time_date_arr = time_date.Split('T');
 
-                    String date_mqtt = mqtt_time_date_arr[0].ToString().Trim();
+                    String date_mqtt = mqtt_time_date_arr[0].Trim();
                     String year = date_mqtt.Substring(0, 4);
                     String month = date_mqtt.Substring(4, 2);
                     String date = date_mqtt.Substring(6, 2);
 
-                    String time_mqtt = mqtt_time_date_arr[1].ToString().Trim();
+                    String time_mqtt = mqtt_time_date_arr[1].Trim();
                     String hour = time_mqtt.Substring(0, 2);
                     String minute = time_mqtt.Substring(2, 2);
                     String second = time_mqtt.Substring(4, 2);
@@ -1191,8 +1175,8 @@ namespace MiviVio
 
                 String[] result2 = sensor_val.Split(';');
 
-                String inp_voltage = result2[0].ToString();
-                String temprature = result2[1].ToString();
+                String inp_voltage = result2[0];
+                String temprature = result2[1];
                 String MaxG = jObj["server"]["g_max"].ToString();
                 bool entryFound = false;
 
@@ -1304,8 +1288,7 @@ namespace MiviVio
             {
 
 
-                HttpWebRequest _httpRequest = null;
-                _httpRequest = (HttpWebRequest)WebRequest.Create(URL);
+                HttpWebRequest _httpRequest = (HttpWebRequest)WebRequest.Create(URL);
 
 
                 try
@@ -1665,9 +1648,9 @@ namespace MiviVio
 
                 for (int i = 1; (i - 1) < dataGridView_data_display.RowCount; i++)
                 {
-                    String value_tr_fa = Convert.ToString(dataGridView_data_display.Rows[i - 1].Cells[0].Value);
+                    String select_value = Convert.ToString(dataGridView_data_display.Rows[i - 1].Cells[0].Value);
 
-                    if (value_tr_fa == "True")
+                    if (select_value == "True")
                     {
 
                         for (int j = 0; j < colCount; j++)
@@ -1703,9 +1686,9 @@ namespace MiviVio
         {
             if (e.ColumnIndex == 0)
             {
-                String value_tr_fa = Convert.ToString(dataGridView_data_display.Rows[e.RowIndex].Cells[0].Value);
+                String select_value = Convert.ToString(dataGridView_data_display.Rows[e.RowIndex].Cells[0].Value);
 
-                if (value_tr_fa == "True")
+                if (select_value == "True")
                 {
                     dataGridView_data_display.Rows[e.RowIndex].Cells[0].Value = "False";
                     dataGridView_data_display.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.White;
