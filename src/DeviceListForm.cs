@@ -199,15 +199,12 @@ namespace MiviVio
 
                 dataGridView2.Columns[8].HeaderText = "devicestatus";
                 dataGridView2.Columns[8].DataPropertyName = "devicestatus";
-                dataGridView2.Columns[8].HeaderText = "devicestatus";
 
                 dataGridView2.Columns[9].HeaderText = "created_at";
                 dataGridView2.Columns[9].DataPropertyName = "created_at";
-                dataGridView2.Columns[9].HeaderText = "created_at";
 
                 dataGridView2.Columns[10].HeaderText = "updated_at";
                 dataGridView2.Columns[10].DataPropertyName = "updated_at";
-                dataGridView2.Columns[10].HeaderText = "updated_at";
 
                 dataGridView2.Columns[11].Name = "mqtt_topic";
                 dataGridView2.Columns[11].HeaderText = "MQTT Topic";
@@ -426,8 +423,6 @@ namespace MiviVio
                                         address = sqlr3["ip_address"].ToString();
                                         devicename = sqlr3["device_name"].ToString();
                                         allcontype = sqlr3["device_type"].ToString();
-                                        devicename = sqlr3["device_name"].ToString();
-                                        address = sqlr3["ip_address"].ToString();
                                         portno = sqlr3["port_no"].ToString();
                                         usrname = sqlr3["usrnm"].ToString();
                                         passwrd = sqlr3["pswd"].ToString();
@@ -749,8 +744,8 @@ namespace MiviVio
         {
             try
             {
-                string CALLBACKValues = System.Text.Encoding.UTF8.GetString(e.Message);
-                JObject jObj = JObject.Parse(CALLBACKValues);
+                string MQTT_data = System.Text.Encoding.UTF8.GetString(e.Message);
+                JObject jObj = JObject.Parse(MQTT_data);
                 // The client that received the message, which a later pass may have replaced in client.
                 ((MqttClient)sender).Disconnect();
                 LogMQTTData(jObj);

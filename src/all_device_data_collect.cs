@@ -204,8 +204,6 @@ namespace MiviVio
                         while (reader.Read())
                         {
 
-                            String tbldata_ipaddress = reader["ip_address"].ToString();
-                            String tbl_device_name = reader["device_name"].ToString();
 
                             device_type = reader["device_type"].ToString();
 
