@@ -90,8 +90,8 @@ namespace MiviVio
                 {
                     open.Close();
                 }
-                DatadisplayForm udpdatadisply = new DatadisplayForm();
-                udpdatadisply.Show();
+                DatadisplayForm udpdatadisplay = new DatadisplayForm();
+                udpdatadisplay.Show();
             }
 
         }
